@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace CydaRo.Utils
+{
+    public class CydaRoCategoryAttribute : CategoryAttribute
+    {
+        public CydaRoCategoryAttribute()
+            : base("CydaRo")
+        { }
+    }
+}
