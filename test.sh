@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Builds everything and runs the tests under mono and Xvfb; the last line reads "N passed, N failed".
+set -u
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build CydaRo.sln -c Debug -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+
+RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+OUT=tests/bin/Debug
+xvfb-run -a mono "$RUNNER" "$OUT/CydaRo.Tests.dll" -parallel none -noshadow -xml "$OUT/results.xml" | tee "$OUT/results.log"
+rc=${PIPESTATUS[0]}
+python3 - "$OUT/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+try:
+    a = ET.parse(sys.argv[1]).getroot().find('assembly')
+    print(f"{a.get('passed')} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
+except Exception as e:
+    print("0 passed, 1 failed")
+PY
+exit $rc
