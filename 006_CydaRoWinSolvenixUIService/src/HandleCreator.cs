@@ -38,13 +38,13 @@ namespace CydaRo.Win.Solvenix.UIService
                     return new WelcomeDataControl();
 
                 case EnumCommand.WelcomeDatum:
-                    return new WelcomeDatumControl();
+                    return new WelcomeDocSubControl();
 
                 case EnumCommand.WelcomeExponent:
-                    return new WelcomeExponentControl();
+                    return new WelcomeExpSubControl();
 
                 case EnumCommand.WelcomeNews:
-                    return new WelcomeNewsControl();
+                    return new WelcomeNewsSubControl();
             }
             // Every command without its own case ends here, so an unlisted command still gets a
             // data panel built for that command.
@@ -82,13 +82,13 @@ namespace CydaRo.Win.Solvenix.UIService
                     return new WelcomeDataControl();
 
                 case EnumCommand.WelcomeDatum:
-                    return new WelcomeDatumControl();
+                    return new WelcomeDocSubControl();
 
                 case EnumCommand.WelcomeExponent:
-                    return new WelcomeExponentControl();
+                    return new WelcomeExpSubControl();
 
                 case EnumCommand.WelcomeNews:
-                    return new WelcomeNewsControl();
+                    return new WelcomeNewsSubControl();
             }
             return new DataUserControl(cmd);
         }

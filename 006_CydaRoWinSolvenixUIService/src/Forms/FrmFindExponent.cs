@@ -127,7 +127,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             bool isEq = edtIsEq.Checked;
             DataTable dt = null;
             Exception exp = null;
-            if (ExpDataStore.QueryConditionExp(findTxt, noTxt, source, isEq, sortList, ref dt, ref exp))
+            if (ExpDataStore.QueryConditionExp(findTxt, noTxt, source, isEq, sortList, out dt, out exp))
             {
                 // Every row starts unticked because btnDelete_Click and GetSelectedList cast
                 // SelectItem straight to bool, and a DBNull there would throw.

@@ -376,7 +376,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
 			byte[] con = null;
 			Exception exp = null;
 			//1.获取二进制
-			if (!RemoteHelper.DataBeginGetCatalog(ref con, ref exp))
+			if (!RemoteHelper.DataBeginGetCatalog(out con, out exp))
 			{
 				DXMessage.Error(exp);
 				return false;

@@ -99,7 +99,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
                 tmpCode = dr.ToPure("TmpCode");
                 // The list is reloaded only when the delete succeeds; otherwise the returned
                 // exception is shown.
-                if (ExpDataStore.DeleteTmp(tmpCode, ref ex))
+                if (ExpDataStore.DeleteTmp(tmpCode, out ex))
                 {
                     this.DoRefreshData();
                 }
@@ -139,7 +139,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             List<ExpEntity> list;
             DataTable dt;
 
-            if (!ExpDataStore.QueryTmpInfo(tmpCode, ref ds, ref ex))
+            if (!ExpDataStore.QueryTmpInfo(tmpCode, out ds, out ex))
             {
                 DXMessage.Error("获取模板内容失败");
             }
@@ -154,7 +154,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
                 {
                     // tmpCode is reused here to hold each index code, no longer the template code.
                     tmpCode = r.ToPure("ExpCode");
-                    if (!ExpDataStore.GetExpInfo(tmpCode, ref en, ref ex))
+                    if (!ExpDataStore.GetExpInfo(tmpCode, out en, out ex))
                     {
                         DXMessage.Error("获取指数信息失败失败");
                         return;
@@ -187,7 +187,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             ExpEntity en = null;
 
 
-            if (!ExpDataStore.QueryTmpInfo(tmpCode, ref ds, ref ex))
+            if (!ExpDataStore.QueryTmpInfo(tmpCode, out ds, out ex))
             {
                 DXMessage.Error("获取模板内容失败");
             }
@@ -199,7 +199,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
                 foreach (DataRow r in dt.Rows)
                 {
                     tmpCode = r.ToPure("ExpCode");
-                    if (!ExpDataStore.GetExpInfo(tmpCode, ref en, ref ex))
+                    if (!ExpDataStore.GetExpInfo(tmpCode, out en, out ex))
                     {
                         DXMessage.Error("获取指数信息失败失败");
                         return;

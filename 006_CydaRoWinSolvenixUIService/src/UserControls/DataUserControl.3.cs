@@ -283,7 +283,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             Exception ex = null;
             foreach (var code in codes)
             {
-                if (!ExpDataStore.GetExpInfo(code, ref item, ref ex))
+                if (!ExpDataStore.GetExpInfo(code, out item, out ex))
                 {
                     DXMessage.Error("获取指数信息失败失败");
                     return;
@@ -504,7 +504,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                 Exception ex = null;
                 foreach (var code in codes)
                 {
-                    if (!ExpDataStore.GetExpInfo(code, ref item, ref ex))
+                    if (!ExpDataStore.GetExpInfo(code, out item, out ex))
                     {
                         DXMessage.Error("获取指数信息失败失败");
                         return;
@@ -538,7 +538,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                 Exception ex = null;
                 foreach (var code in codes)
                 {
-                    if (!ExpDataStore.GetExpInfo(code, ref item, ref ex))
+                    if (!ExpDataStore.GetExpInfo(code, out item, out ex))
                     {
                         DXMessage.Error("获取指数信息失败失败");
                         return;

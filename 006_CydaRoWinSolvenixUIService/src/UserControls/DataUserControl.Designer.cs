@@ -8,19 +8,6 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
 {
     partial class DataUserControl
     {
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region 组件设计器生成的代码
 
        

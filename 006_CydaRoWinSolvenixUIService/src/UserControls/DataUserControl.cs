@@ -175,7 +175,6 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
         private DevExpress.XtraBars.BarButtonItem itemSubExportCurXls;
         private DevExpress.XtraBars.BarButtonItem itemDigits3;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
-        private System.ComponentModel.IContainer components = null;
 
         private DevExpress.XtraCharts.HotTrackEventArgs HotTrackInfo = null;
         private List<DevExpress.XtraCharts.Annotation> MaxMinList = new List<DevExpress.XtraCharts.Annotation>();
@@ -552,7 +551,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                     continue;
                 // A code for which GetExpInfo returns false is skipped, and its error is
                 // discarded.
-                if (ExpDataStore.GetExpInfo(item, ref entity, ref err))
+                if (ExpDataStore.GetExpInfo(item, out entity, out err))
                 {
                     list.Add(entity);
                 }
