@@ -10,7 +10,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
     /// (ExpAuxItem). Each query joins on ExpUnit == Id, so reference items with no data produce
     /// nothing. Duplicate reference items repeat the matching rows.
     /// </summary>
-    public class ExpChangeRateHelper
+    public partial class ExpChangeRateHelper
     {
         /// <summary>
         /// Keeps the rows whose unit and year match a reference item. Rows are returned unchanged.

@@ -8,7 +8,7 @@ using DataAccess = CydaRo.BR.DataAccess;
 
 namespace CydaRo.Win.Solvenix.DataService.Helper
 {
-    public class ExpChangeRateHelper
+    public partial class ExpChangeRateHelper
     {
         public static IEnumerable<ExpData> DailyFactor(IEnumerable<ExpAuxItem> auxList, List<ExpData> sourceList, string name)
         {

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace CydaRo.Win.Solvenix.DataService.Helper
 {
-	public class ExpChangeRateHelper
+	public partial class ExpChangeRateHelper
 	{
 		/// <summary>
 		/// Builds the rows for one report request. Each row carries the end date of its period, the

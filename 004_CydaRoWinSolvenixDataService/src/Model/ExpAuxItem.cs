@@ -8,6 +8,34 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
     /// while Week comes from StartDate.
     /// </summary>
     public class ExpAuxItem {
+        public ExpAuxItem() {
+        }
+
+        /// <summary>
+        /// 第number个周期（季、月、半年）的期末日期为endDate
+        /// </summary>
+        public ExpAuxItem(int year, int number, DateTime endDate) : this(year, endDate) {
+        }
+
+        public ExpAuxItem(int year, DateTime endDate) {
+            fYear = year;
+            StartDate = endDate;
+            EndDate = endDate;
+        }
+
+        public string Id {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 截止时刻，hhmm
+        /// </summary>
+        public int EndHour {
+            get;
+            set;
+        }
+
         public string Name {
             get;
             set;
@@ -23,9 +51,13 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
             }
         }
 
+        int? fYear;
         public int Year {
             get {
-                return EndDate.Year;
+                return fYear ?? EndDate.Year;
+            }
+            set {
+                fYear = value;
             }
         }
 
@@ -47,6 +79,9 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
                 }
                 return fWeek;
             }
+            set {
+                fWeek = value;
+            }
         }
 
         int fWeek = 0;
@@ -55,7 +90,7 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
         /// 1 is a Wednesday (3), Jan 1 to 4 give week 1, Jan 5 gives pan 1 and week 2, and Jan 12
         /// gives pan 8 and week 3.
         /// </summary>
-        private int WeekOfYear(DateTime curDay) {
+        internal static int WeekOfYear(DateTime curDay) {
             int firstDayOfWeek = Convert.ToInt32(Convert.ToDateTime(curDay.Year + "-1-1").DayOfWeek);
             int dayOfYear = curDay.DayOfYear;
             int pan = dayOfYear - (7 - firstDayOfWeek);

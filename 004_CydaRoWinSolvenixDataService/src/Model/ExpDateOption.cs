@@ -9,7 +9,10 @@ namespace CydaRo.Win.Solvenix.DataService.Model
             Default = 0,
             All = 1,
             Obs = 2,
-            Section = 3
+            Section = 3,
+            IsDefault = Default,
+            AllDateRang = All,
+            DateSection = Section
         }
         private EnumOption fOption;
         private int fObsValue;

@@ -14,7 +14,8 @@ namespace CydaRo.Utils
         Last=3,
         N =4,
         Max =5,
-        Min =6
+        Min =6,
+        变换可变 = 7
     };
     public enum EnumRate
     {
@@ -28,5 +29,24 @@ namespace CydaRo.Utils
         HalfYear,
         InterYear,
         Year,
+        Hour,
+        Minute,
+        一次差值,
+        同比,
+        移动平均,
+        乘数,
+        原始,
+        日 = Day,
+        工作周 = WorkDay,
+        WorkingDay = WorkDay,
+        周 = Week,
+        旬 = TenDays,
+        月 = Month,
+        季 = Quarter,
+        半年 = HalfYear,
+        农历年 = InterYear,
+        CalendarYear = InterYear,
+        年 = Year,
+        StatisYear = Year,
     }
 }
