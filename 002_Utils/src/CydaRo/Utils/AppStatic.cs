@@ -152,5 +152,24 @@ namespace CydaRo.Utils
         /// </summary>
         public static string DocCatalogVersion { get; set; }
 
+        /// <summary>
+        /// 首页滚动地址
+        /// </summary>
+        public static string HomePath { get; set; }
+
+        /// <summary>
+        /// 帮助地址
+        /// </summary>
+        public static string HelpPath { get; set; }
+
+        /// <summary>
+        /// 免责声明地址
+        /// </summary>
+        public static string SayPath { get; set; }
+
+        /// <summary>
+        /// 联系电话
+        /// </summary>
+        public static string TelNo { get; set; }
     }
 }
