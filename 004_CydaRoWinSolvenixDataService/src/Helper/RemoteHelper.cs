@@ -1,4 +1,5 @@
 using System;
+using Exception = System.Exception;
 using CydaRo.Win.Solvenix.DataService.AuthSvc;
 using CydaRo.Win.Solvenix.DataService.ConfigSvc;
 using CydaRo.Win.Solvenix.DataService.DocSvc;
