@@ -170,7 +170,9 @@ namespace CydaRo.Win.Solvenix.DataService
                     return false;
             }
 
+            // 没有注册信息时 SN 为空，启动后进入激活
             DataTable reg = package.GetTable("RegTable");
+            AppStatic.SN = null;
             if (reg.Rows.Count > 0)
             {
                 AppStatic.UserCode = reg.Rows[0].ToPure("UserCode");
