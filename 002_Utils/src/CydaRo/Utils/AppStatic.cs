@@ -171,5 +171,6 @@ namespace CydaRo.Utils
         /// 联系电话
         /// </summary>
         public static string TelNo { get; set; }
+
     }
 }
