@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel.Range, Font and Comment: a block of cells of an in-memory
 // sheet (ClosedXML), with values, displayed text, cell comments, font size, widths and heights.
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using ClosedXML.Excel;
 
@@ -121,7 +122,15 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>The top-left cell's value as it is displayed.</summary>
         public object Text
         {
-            get { return First.GetFormattedString(); }
+            get
+            {
+                if (First.DataType != XLDataType.DateTime)
+                    return First.GetFormattedString();
+                // Dates are shown through their number format (a built-in date format shows the short date).
+                var format = First.Style.NumberFormat.Format;
+                return string.IsNullOrEmpty(format) ? First.GetDateTime().ToShortDateString()
+                    : new ExcelNumberFormat.NumberFormat(format).Format(First.GetDateTime(), CultureInfo.CurrentCulture);
+            }
         }
 
         /// <summary>The top-left cell's comment, or null when it has none.</summary>
