@@ -125,9 +125,9 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                 {
                     q = c.sourceList.Select(c.CopyWithName);
                 }
-                else if (c.fromRate == EnumRate.InterYear && to == EnumRate.Year)
+                else if (c.fromRate == EnumRate.Year && to == EnumRate.InterYear)
                 {
-                    // 360天年转为365天年：期数相同，只换算值
+                    // 年转为360天年（国际标准年）：期数相同，值按 360/365 换算
                     q = c.sourceList.Select(c.ConvertTo365DayBasis);
                 }
                 else if (to > c.fromRate)
