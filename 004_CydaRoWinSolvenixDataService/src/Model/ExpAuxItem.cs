@@ -12,7 +12,7 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
         }
 
         /// <summary>
-        /// 第number个周期（季、月、半年）的期末日期为endDate
+        /// 第number个周期（季、月、半年）的期末日期为endDate；周期序号不另保存，期末日已确定周期
         /// </summary>
         public ExpAuxItem(int year, int number, DateTime endDate) : this(year, endDate) {
         }
