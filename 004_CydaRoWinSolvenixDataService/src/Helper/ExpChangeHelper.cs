@@ -57,7 +57,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                             // Looks up the date QoQPeriod months back, mapped through GetLastDate.
                             // For example, 31 Mar with a period of 3 gives 31 Dec of the prior
                             // year, which becomes 26 Dec in a 365-day year.
-                            exdata = q.Find(x => x.ExpDate == GetLastDate(q[i].ExpDate.AddMonths(-1 * option.QoQPeriod)));
+                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod)));
                             // A missing or zero base skips the date rather than dividing by zero,
                             // so the output can have fewer rows than the input.
                             if (exdata != null && exdata.Value != Convert.ToDecimal(0))
@@ -81,7 +81,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                         {
                             // AddYears(-1) on 29 Feb gives 28 Feb, so a leap-day value compares
                             // with 28 Feb.
-                            ExpData exdata = q.Find(x => x.ExpDate == item.ExpDate.AddYears(-1));
+                            ExpData exdata = q.Find(x => x.ExpDate == MonthsBack(item.ExpDate, 12));
                             if (exdata != null && exdata.Value != Convert.ToDecimal(0))
                             {
                                 dtemp.Add(new ExpData() { ExpDate = item.ExpDate, ExpName = item.ExpName, Value = item.Value / exdata.Value * 100 });
@@ -101,7 +101,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                         ExpData exdata = null;
                         for (int i = 0; i < q.Count; i++)
                         {
-                            exdata = q.Find(x => x.ExpDate == GetLastDate(q[i].ExpDate.AddMonths(-1 * option.QoQPeriod)));
+                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod)));
                             if (exdata != null && exdata.Value != Convert.ToDecimal(0))
                                 dtemp.Add(new ExpData()
                                 {
@@ -119,7 +119,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                             .ToList();
                         foreach (var item in q)
                         {
-                            ExpData exdata = q.Find(x => x.ExpDate == item.ExpDate.AddYears(-1));
+                            ExpData exdata = q.Find(x => x.ExpDate == MonthsBack(item.ExpDate, 12));
                             if (exdata != null && exdata.Value != Convert.ToDecimal(0))
                             {
                                 dtemp.Add(new ExpData() { ExpDate = item.ExpDate, ExpName = item.ExpName, Value = (item.Value - exdata.Value) / exdata.Value * 100 });
@@ -140,7 +140,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                         ExpData exdata = null;
                         for (int i = 0; i < q.Count; i++)
                         {
-                            exdata = q.Find(x => x.ExpDate == GetLastDate(q[i].ExpDate.AddMonths(-1 * option.QoQPeriod)));
+                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod)));
                             // A plain difference needs no zero check, so only a missing base skips
                             // the date.
                             if (exdata != null)
@@ -160,7 +160,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                              .ToList();
                         foreach (var item in q)
                         {
-                            ExpData exdata = q.Find(x => x.ExpDate == item.ExpDate.AddYears(-1));
+                            ExpData exdata = q.Find(x => x.ExpDate == MonthsBack(item.ExpDate, 12));
                             if (exdata != null)
                             {
                                 dtemp.Add(new ExpData() { ExpDate = item.ExpDate, ExpName = item.ExpName, Value = item.Value - exdata.Value });
@@ -182,6 +182,17 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// months 个月前的同一日；月末日对应那个月的月末日（4月30日的上月是3月31日），月度数据按月末日存放
+        /// </summary>
+        private static DateTime MonthsBack(DateTime dt, int months)
+        {
+            DateTime d = dt.AddMonths(-months);
+            if (dt.Day == DateTime.DaysInMonth(dt.Year, dt.Month))
+                d = new DateTime(d.Year, d.Month, DateTime.DaysInMonth(d.Year, d.Month)).Add(dt.TimeOfDay);
+            return d;
         }
 
         private static DateTime GetLastDate(DateTime dt)
