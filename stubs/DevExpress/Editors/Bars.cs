@@ -340,4 +340,8 @@ namespace DevExpress.XtraBars.Ribbon
     }
 }
 
-namespace DevExpress.XtraBars.Navigation { }
+namespace DevExpress.XtraBars.Navigation
+{
+    // Only imported by the project's files; a namespace needs a type to exist in the assembly.
+    internal static class NamespaceMarker { }
+}

@@ -285,4 +285,8 @@ namespace DevExpress.UserSkins
     }
 }
 
-namespace DevExpress.XtraSplashScreen { }
+namespace DevExpress.XtraSplashScreen
+{
+    // Only imported by the project's files; a namespace needs a type to exist in the assembly.
+    internal static class NamespaceMarker { }
+}
