@@ -1,3 +1,4 @@
+using CydaRo.Utils;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
