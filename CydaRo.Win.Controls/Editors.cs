@@ -61,7 +61,7 @@ namespace CydaRo.Win.Controls
         private void Place()
         {
             label.Text = text + postfix;
-            label.Visible = owner.Visible && position != EnumLabelPosition.None && text.Length + postfix.Length > 0 && owner.Parent != null;
+            label.Visible = owner.Visible && position != EnumLabelPosition.None && text.Length > 0 && owner.Parent != null;
             if (!label.Visible) return;
             Size s = label.PreferredSize;
             Rectangle r = owner.Bounds;

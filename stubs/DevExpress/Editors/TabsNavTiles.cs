@@ -443,7 +443,7 @@ namespace DevExpress.XtraEditors
                 foreach (TileItemElement el in item.Elements)
                 {
                     Rectangle inner = new Rectangle(r.X + ItemPadding.Left, r.Y + ItemPadding.Top, r.Width - ItemPadding.Horizontal, r.Height - ItemPadding.Vertical);
-                    Rectangle textRect = inner;
+                    Rectangle textRect = new Rectangle(r.X + ItemPadding.Left, r.Y, r.Width - ItemPadding.Left - 2, r.Height);
                     if (el.Image != null)
                     {
                         Size s = el.Image.Size;
@@ -454,9 +454,15 @@ namespace DevExpress.XtraEditors
                         e.Graphics.DrawImage(el.Image, new Rectangle(inner.X + (inner.Width - s.Width) / 2, iy, s.Width, s.Height));
                         if (above) textRect = new Rectangle(inner.X, iy + s.Height, inner.Width, textH);
                     }
-                    TextFormatFlags flags = TextFormatFlags.WordBreak | TextFormatFlags.VerticalCenter |
-                        (el.TextAlignment == TileItemContentAlignment.MiddleLeft ? TextFormatFlags.Left : el.TextAlignment == TileItemContentAlignment.MiddleRight ? TextFormatFlags.Right : TextFormatFlags.HorizontalCenter);
-                    TextRenderer.DrawText(e.Graphics, el.Text, font, textRect, fore, flags);
+                    using (StringFormat sf = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.None })
+                    using (Brush fb = new SolidBrush(fore))
+                    {
+                        if (el.Text.Contains("\n")) sf.FormatFlags |= StringFormatFlags.NoWrap;
+                        sf.Alignment = el.TextAlignment == TileItemContentAlignment.MiddleLeft ? StringAlignment.Near : el.TextAlignment == TileItemContentAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Center;
+                        e.Graphics.SetClip(r);
+                        e.Graphics.DrawString(el.Text, font, fb, textRect, sf);
+                        e.Graphics.ResetClip();
+                    }
                 }
             }
         }
