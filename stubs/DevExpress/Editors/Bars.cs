@@ -253,6 +253,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             Dock = DockStyle.Top;
             Height = 30;
+            SetStyle(ControlStyles.ResizeRedraw, true);
             ExpandCollapseItem = new BarButtonItem { Name = "ExpandCollapseItem" };
         }
 
@@ -275,6 +276,15 @@ namespace DevExpress.XtraBars.Ribbon
         {
             add { manager.ItemClick += value; }
             remove { manager.ItemClick -= value; }
+        }
+
+        /// <summary>A ribbon form shows its caption in the ribbon strip.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Form f = FindForm();
+            if (f == null || string.IsNullOrEmpty(f.Text)) return;
+            TextRenderer.DrawText(e.Graphics, f.Text, Font, ClientRectangle, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
         public void BeginInit() { }
