@@ -35,6 +35,7 @@ namespace DevExpress.XtraCharts
         public ChartControl()
         {
             painter = new ChartPainter(this);
+            SeriesTemplate = new SeriesBase { Chart = this };
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             Diagram = new XYDiagram();
             // The chart's parts are plain objects the callers change directly, so it redraws while shown.
@@ -55,7 +56,7 @@ namespace DevExpress.XtraCharts
 
         public Diagram Diagram { get; set; }
         public Legend Legend { get; } = new Legend();
-        public SeriesBase SeriesTemplate { get; } = new SeriesBase();
+        public SeriesBase SeriesTemplate { get; private set; }
         public SeriesCollection Series { get; } = new SeriesCollection();
         public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
         public AnnotationCollection Annotations { get; } = new AnnotationCollection();
@@ -80,6 +81,16 @@ namespace DevExpress.XtraCharts
 
         /// <summary>Forces the series to be built again from the DataSource.</summary>
         public void RefreshData() { bound = null; Invalidate(); }
+
+        private XYDiagram lastXY;
+
+        /// <summary>Pie views need a diagram without axes; the XY diagram is kept to come back to.</summary>
+        internal void SyncDiagram()
+        {
+            bool pie = SeriesTemplate.View is PieSeriesView;
+            if (pie && Diagram is XYDiagram) { lastXY = (XYDiagram)Diagram; Diagram = new SimpleDiagram(); }
+            else if (!pie && !(Diagram is XYDiagram)) Diagram = lastXY ?? new XYDiagram();
+        }
 
         // ---------------- data ----------------
 

@@ -6,7 +6,11 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Utils;
 
-namespace DevExpress.XtraCharts.Native { }
+namespace DevExpress.XtraCharts.Native
+{
+    // Only imported by the project's files; a namespace needs a type to exist in the assembly.
+    internal static class NamespaceMarker { }
+}
 
 namespace DevExpress.XtraCharts
 {
@@ -171,6 +175,7 @@ namespace DevExpress.XtraCharts
         public StripLimit MinLimit { get; } = new StripLimit();
         public StripLimit MaxLimit { get; } = new StripLimit();
         public string AxisLabelText { get; set; }
+        public bool ShowAxisLabel { get; set; }
         public Color Color { get; set; } = Color.FromArgb(60, Color.SteelBlue);
         public bool Visible { get; set; } = true;
     }
@@ -221,7 +226,12 @@ namespace DevExpress.XtraCharts
     public class SeriesBase : ChartElement
     {
         private SeriesViewBase view = new LineSeriesView();
-        public SeriesViewBase View { get { return view; } set { view = value; } }
+        internal ChartControl Chart;   // set on a chart's SeriesTemplate
+
+        /// <summary>The series' view; on the template, a pie view gives the chart a SimpleDiagram and any other an XYDiagram.</summary>
+        public SeriesViewBase View { get { return view; } set { view = value; if (Chart != null) Chart.SyncDiagram(); } }
+
+        public void ChangeView(ViewType viewType) { View = ChartControl.CreateView(viewType); }
         public string ArgumentDataMember { get; set; }
         public string ValueDataMembersSerializable { get; set; }
         public SeriesLabelBase Label { get; } = new SeriesLabelBase();

@@ -439,7 +439,7 @@ namespace DevExpress.XtraCharts
                 : RectangleF.FromLTRB(Plot.Left, Math.Max(Plot.Top, Math.Min(p0, p1)), Plot.Right, Math.Min(Plot.Bottom, Math.Max(p0, p1)));
             if (rr.Width <= 0 || rr.Height <= 0) return;
             using (SolidBrush br = new SolidBrush(s.Color.A == 255 ? Color.FromArgb(70, s.Color) : s.Color)) g.FillRectangle(br, rr);
-            if (!string.IsNullOrEmpty(s.AxisLabelText)) g.DrawString(s.AxisLabelText, font, Brushes.DimGray, rr.X + 2, rr.Y + 2);
+            if (s.ShowAxisLabel && !string.IsNullOrEmpty(s.AxisLabelText)) g.DrawString(s.AxisLabelText, font, Brushes.DimGray, rr.X + 2, rr.Y + 2);
             Areas.Add(new KeyValuePair<RectangleF, object>(rr, s));
         }
 

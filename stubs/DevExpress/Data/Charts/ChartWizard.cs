@@ -37,9 +37,7 @@ namespace DevExpress.XtraCharts.Wizard
                 DialogResult res = f.ShowDialog();
                 if (res != DialogResult.OK) return res;
                 ViewType t = (ViewType)Enum.Parse(typeof(ViewType), (string)type.SelectedItem);
-                if (t == ViewType.Pie) chart.Diagram = new SimpleDiagram();
-                else if (!(chart.Diagram is XYDiagram)) chart.Diagram = new XYDiagram();
-                chart.SeriesTemplate.View = ChartControl.CreateView(t);
+                chart.SeriesTemplate.ChangeView(t);
                 chart.SeriesTemplate.LabelsVisibility = labels.Checked ? DefaultBoolean.True : DefaultBoolean.False;
                 chart.Legend.Visibility = legend.Checked ? DefaultBoolean.True : DefaultBoolean.False;
                 if (chart.Diagram is XYDiagram) ((XYDiagram)chart.Diagram).AxisY.WholeRange.AlwaysShowZeroLevel = zero.Checked;

@@ -14,9 +14,21 @@ using DevExpress.Utils;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraReports.UI.PivotGrid;
 
-namespace DevExpress.PivotGrid.Printing { }
-namespace DevExpress.XtraExport { }
-namespace DevExpress.Export { }
+namespace DevExpress.PivotGrid.Printing
+{
+    // Only imported by the project's files; a namespace needs a type to exist in the assembly.
+    internal static class NamespaceMarker { }
+}
+namespace DevExpress.XtraExport
+{
+    // Only imported by the project's files; a namespace needs a type to exist in the assembly.
+    internal static class NamespaceMarker { }
+}
+namespace DevExpress.Export
+{
+    // Only imported by the project's files; a namespace needs a type to exist in the assembly.
+    internal static class NamespaceMarker { }
+}
 
 namespace DevExpress.XtraPrinting
 {
