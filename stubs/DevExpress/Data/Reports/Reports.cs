@@ -156,6 +156,7 @@ namespace DevExpress.XtraReports.UI
             {
                 IXLCell h = ws.Cell(row, rf + c + 1);
                 h.Value = l.ColumnHeader(c);
+                h.DataType = XLDataType.Text;
                 h.Style.Alignment.WrapText = true;
                 XRPivotGridField cf = l.ColumnFields.FirstOrDefault() as XRPivotGridField;
                 ws.Column(rf + c + 1).Width = Math.Max(12, (cf == null ? 100 : cf.Width) / 7.0);
@@ -163,7 +164,14 @@ namespace DevExpress.XtraReports.UI
             ws.Range(row, 1, row, Math.Max(1, rf + l.ColumnCount)).Style.Font.Bold = true;
             for (int r = 0; r < l.RowCount; r++)
             {
-                for (int i = 0; i < rf; i++) ws.Cell(row + 1 + r, i + 1).Value = PivotLayout.Format(l.RowFields[i].ValueFormat, l.RowKeys[r][i]);
+                for (int i = 0; i < rf; i++)
+                {
+                    IXLCell cell = ws.Cell(row + 1 + r, i + 1);
+                    object key = l.RowKeys[r][i];
+                    FormatInfo f = l.RowFields[i].ValueFormat;
+                    if (key is DateTime) { cell.Value = key; cell.Style.DateFormat.Format = f.FormatString.Length > 0 ? f.FormatString : "yyyy-MM-dd"; }
+                    else { cell.Value = PivotLayout.Format(f, key); cell.DataType = XLDataType.Text; }
+                }
                 for (int c = 0; c < l.ColumnCount; c++)
                 {
                     object v = l.Value(c, r);
