@@ -5,6 +5,12 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build CydaRo.sln -c Debug -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 
+# the data-centre stand-in (stubs/DataCenter) answers the remote tests on 127.0.0.1:18731
+mono stubs/DataCenter/bin/Debug/DataCenter.exe > /tmp/cydaro-datacenter.log 2>&1 &
+SERVER=$!
+trap 'kill $SERVER 2>/dev/null' EXIT
+for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/18731) 2>/dev/null && break; sleep 0.2; done
+
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 OUT=tests/bin/Debug
 xvfb-run -a mono "$RUNNER" "$OUT/CydaRo.Tests.dll" -parallel none -noshadow -xml "$OUT/results.xml" | tee "$OUT/results.log"

@@ -25,7 +25,7 @@ namespace DataCenter
         static long lastTask;
         // 任务号 -> (用户, 内容)；确认后记入日志
         static readonly Dictionary<long, KeyValuePair<string, string>> tasks = new Dictionary<long, KeyValuePair<string, string>>();
-        // 用户 -> 已下发的新闻/文档编号，以及待确认的增量
+        // 终端（用户|SN）-> 已下发的新闻/文档编号，以及待确认的增量
         static readonly Dictionary<string, HashSet<string>> delivered = new Dictionary<string, HashSet<string>>();
         static readonly Dictionary<string, List<string>> pending = new Dictionary<string, List<string>>();
 
@@ -203,7 +203,7 @@ namespace DataCenter
                 return "<" + op + "Response xmlns=\"" + AuthNs + "\"><return><return xmlns=\"\">" + Esc(ret) + "</return></return></" + op + "Response>";
             }
             string user = Check(author);
-            object res = Service(op, body, user);
+            object res = Service(op, body, user + "|" + Val(author, "sn"));
             string text = res is byte[] ? Convert.ToBase64String((byte[])res) : res is bool ? ((bool)res ? "true" : "false") : (string)res;
             return "<" + op + "Response xmlns=\"" + SvcNs + "\"><return>" + Esc(text) + "</return></" + op + "Response>";
         }
@@ -298,36 +298,37 @@ namespace DataCenter
             return "success";
         }
 
-        static HashSet<string> Sent(string user)
+        static HashSet<string> Sent(string term)
         {
-            if (!delivered.ContainsKey(user)) delivered[user] = new HashSet<string>();
-            return delivered[user];
+            if (!delivered.ContainsKey(term)) delivered[term] = new HashSet<string>();
+            return delivered[term];
         }
 
         /// <summary>
-        /// 增量：尚未下发给该用户的条目，下发完成（complete*）后记为已下发
+        /// 增量：尚未下发给该终端的条目，下发完成（complete*）后记为已下发
         /// </summary>
-        static IEnumerable<string[]> Increment(string user, string kind, List<string[]> rows)
+        static IEnumerable<string[]> Increment(string term, string kind, List<string[]> rows)
         {
-            var list = rows.Where(r => !Sent(user).Contains(kind + r[1])).ToList();
-            pending[user + kind] = list.Select(r => kind + r[1]).ToList();
+            var list = rows.Where(r => !Sent(term).Contains(kind + r[1])).ToList();
+            pending[term + kind] = list.Select(r => kind + r[1]).ToList();
             return list;
         }
 
-        static string Complete(string op, string user, string kind)
+        static string Complete(string op, string term, string kind)
         {
             List<string> p;
-            if (pending.TryGetValue(user + kind, out p))
+            if (pending.TryGetValue(term + kind, out p))
             {
-                Sent(user).UnionWith(p);
-                pending.Remove(user + kind);
-                Log(op + " " + user + " 确认 " + p.Count + " 条");
+                Sent(term).UnionWith(p);
+                pending.Remove(term + kind);
+                Log(op + " " + term + " 确认 " + p.Count + " 条");
             }
             return "success";
         }
 
-        static object Service(string op, XElement body, string user)
+        static object Service(string op, XElement body, string term)
         {
+            string user = term.Split('|')[0];
             switch (op)
             {
                 case "getVersions":
@@ -375,23 +376,23 @@ namespace DataCenter
                         int rows = op == "getNewsByCodeAndRows" ? int.Parse(Val(body, "rows")) : 3;
                         var all = Rows("news.txt", "news").Where(r => r[5] == code).OrderByDescending(r => r[2]).ToList();
                         var list = op == "getOldNewsByCode" ? all.Skip(3).ToList() : all.Take(rows).ToList();
-                        long id = NewTask(user, "news:" + string.Join(",", list.Select(r => "n" + r[1])));
+                        long id = NewTask(term, "news:" + string.Join(",", list.Select(r => "n" + r[1])));
                         return News(id, list);
                     }
                 case "getNews":
-                    return News(0, Increment(user, "n", Rows("news.txt", "news")));
+                    return News(0, Increment(term, "n", Rows("news.txt", "news")));
                 case "completeGetNews":
-                    return Complete(op, user, "n");
+                    return Complete(op, term, "n");
                 case "updateNewsStatus":
                 case "updateOldNewsStatus":
                     return Confirm(op, Val(body, "newsOptionID"), Val(body, "isSuccess"));
                 case "getDoc":
-                    return Encoding.UTF8.GetBytes("<doc>" + string.Concat(Increment(user, "d", Rows("docs.txt", "doc")).Select(r =>
+                    return Encoding.UTF8.GetBytes("<doc>" + string.Concat(Increment(term, "d", Rows("docs.txt", "doc")).Select(r =>
                         "<d><id>" + r[1] + "</id><time>" + r[2] + "</time><source>" + Esc(r[3]) + "</source><title>" + Esc(r[4]) + "</title><docurl>" +
                         Esc(baseUrl + "www/docs/" + Uri.EscapeDataString(r[8])) + "</docurl><catalogcode>" + r[5] + "</catalogcode><flag>" + r[6] + "</flag><author>" +
                         Esc(r[7]) + "</author><oldname>" + Esc(r[8]) + "</oldname><format>" + Esc(r[9]) + "</format></d>")) + "</doc>");
                 case "completeGetDoc":
-                    return Complete(op, user, "d");
+                    return Complete(op, term, "d");
                 case "getUpdateCatalogs":
                 case "getCatalogs":
                     return Catalog();
