@@ -202,6 +202,18 @@ namespace CydaRo.Tests
         }
 
         [Fact]
+        public void OlderNewsOfACategoryComeWithATaskToConfirm()
+        {
+            byte[] data;
+            Exception ex;
+            Assert.True(RemoteHelper.NewsBeginGetOldNewsByCode("001001", out data, out ex), ex?.Message);
+            XElement news = XDocument.Load(Save(data)).Root;
+            Assert.Equal(new[] { "101" }, news.Elements().Select(n => n.Element("articleid").Value).ToArray());
+            Assert.True(RemoteHelper.NewsFinishGetOldNewsByCode(long.Parse(news.Attribute("ID").Value), true, out ex));
+            Assert.False(RemoteHelper.NewsFinishGetOldNewsByCode(long.Parse(news.Attribute("ID").Value), true, out ex));
+        }
+
+        [Fact]
         public void WrongPasswordIsRefused()
         {
             AppStatic.Password = "wrong";
