@@ -25,6 +25,7 @@ namespace CydaRo.Win.Solvenix.App
                 var file = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\') + "\\CydaRo.UpdateApp.exe";
                 Application.Exit();
                 Process.Start(file);
+                return;
             }
             bool run;
             using (new Mutex(true, "SolvenixDatabaseClientV2", out run))
