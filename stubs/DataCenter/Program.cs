@@ -75,6 +75,8 @@ namespace DataCenter
         static void Send(HttpListenerContext ctx, int status, string type, byte[] body)
         {
             ctx.Response.StatusCode = status;
+            // one request per connection: Mono's WCF client otherwise stalls 60 s on a reused connection
+            ctx.Response.KeepAlive = false;
             ctx.Response.ContentType = type;
             ctx.Response.ContentLength64 = body.Length;
             ctx.Response.OutputStream.Write(body, 0, body.Length);

@@ -1,0 +1,95 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CydaRo.BR.DataAccess;
+using CydaRo.Win.Controls;
+using CydaRo.Win.Solvenix.DataService;
+using CydaRo.Win.Solvenix.UIService;
+using CydaRo.Win.Solvenix.UIService.Forms;
+using CydaRo.Win.Solvenix.UIService.UserControls;
+using Xunit;
+
+namespace CydaRo.Tests
+{
+    /// <summary>
+    /// The App behind the licence check (003 Program.Main after SystemActive): FrmLogon signs in a
+    /// stand-in user and syncs into a new local database, then FrmMain opens on the welcome dashboard.
+    /// </summary>
+    public class AppStartTests : IDisposable
+    {
+        private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+        private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> prompt = DXMessage.Prompt;
+        // FrmLogon saves the user name into the running program's config (here the tests'); it is put back after
+        private readonly string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+
+        public AppStartTests()
+        {
+            DXMessage.Prompt = (text, caption, buttons, icon) => { messages.Add(text); return DialogResult.OK; };
+            CommandManager.DataFile = Path.Combine(Path.GetTempPath(), "app-" + Guid.NewGuid().ToString("N") + ".db");
+            Assert.True(SysStatic.SysInit());
+        }
+
+        public void Dispose()
+        {
+            CommandManager.DataFile = null;
+            DXMessage.Prompt = prompt;
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
+        }
+
+        private static void Pump(int ms)
+        {
+            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        [Fact]
+        public void LogonSyncsAndMainOpensOnWelcomeDashboard()
+        {
+            using (var logon = new FrmLogon())
+            {
+                logon.Show();
+                Pump(200);
+                Find<Control>(logon, "edtUserCode").Text = "demo";
+                Find<Control>(logon, "edtPassword").Text = "demo123";
+                Find<Button>(logon, "btnOK").PerformClick();
+                Assert.True(logon.IsLogon, string.Join("\n", messages));
+            }
+            DataTable news;
+            Assert.True(HomeDataStore.GetNews(out news));
+            Assert.NotEmpty(news.Rows);
+
+            using (var main = new FrmMain())
+            {
+                main.Show();
+                Pump(1500);
+                var welcome = Assert.IsType<WelcomeUserControl>(main.ActiveUI);
+                Assert.NotNull(Find<WelcomeDataControl>(welcome, "WelcomeDataControl"));
+                var grid = Find<DevExpress.XtraGrid.GridControl>(Find<Control>(welcome, "newsCtrl"), "gridNews");
+                Assert.NotEmpty(((DataTable)grid.DataSource).Rows);
+            }
+        }
+
+        [Fact]
+        public void LogonWithWrongPasswordStaysOut()
+        {
+            using (var logon = new FrmLogon())
+            {
+                logon.Show();
+                Pump(200);
+                Find<Control>(logon, "edtUserCode").Text = "demo";
+                Find<Control>(logon, "edtPassword").Text = "wrong";
+                Find<Button>(logon, "btnOK").PerformClick();
+                Assert.False(logon.IsLogon);
+                Assert.NotEmpty(messages);
+            }
+        }
+    }
+}
