@@ -50,18 +50,28 @@ namespace CydaRo.Tests
             return parent.Controls.Find(name, true).OfType<T>().First();
         }
 
-        [Fact]
-        public void LogonSyncsAndMainOpensOnWelcomeDashboard()
+        /// <summary>
+        /// Fills FrmLogon as a user does (user demo of the stand-in's users file) and presses OK
+        /// </summary>
+        private bool SignIn(string password, bool keep)
         {
             using (var logon = new FrmLogon())
             {
                 logon.Show();
                 Pump(200);
                 Find<Control>(logon, "edtUserCode").Text = "demo";
-                Find<Control>(logon, "edtPassword").Text = "demo123";
+                Find<Control>(logon, "edtPassword").Text = password;
+                Find<CheckEdit>(logon, "chkUesr").Checked = keep;
+                Find<CheckEdit>(logon, "chkPwd").Checked = keep;
                 Find<Button>(logon, "btnOK").PerformClick();
-                Assert.True(logon.IsLogon, string.Join("\n", messages));
+                return logon.IsLogon;
             }
+        }
+
+        [Fact]
+        public void LogonSyncsAndMainOpensOnWelcomeDashboard()
+        {
+            Assert.True(SignIn("demo123", false), string.Join("\n", messages));
             DataTable news;
             Assert.True(HomeDataStore.GetNews(out news));
             Assert.NotEmpty(news.Rows);
@@ -78,18 +88,21 @@ namespace CydaRo.Tests
         }
 
         [Fact]
+        public void SavedUserAndPasswordAreKeptEncrypted()
+        {
+            Assert.True(SignIn("demo123", true), string.Join("\n", messages));
+            Assert.DoesNotContain("demo123", File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
+            // read back as the next start reads it (through the protected-configuration provider)
+            var saved = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings;
+            Assert.Equal("demo", saved["UserCode"].Value);
+            Assert.Equal("demo123", saved["UserPassword"].Value);
+        }
+
+        [Fact]
         public void LogonWithWrongPasswordStaysOut()
         {
-            using (var logon = new FrmLogon())
-            {
-                logon.Show();
-                Pump(200);
-                Find<Control>(logon, "edtUserCode").Text = "demo";
-                Find<Control>(logon, "edtPassword").Text = "wrong";
-                Find<Button>(logon, "btnOK").PerformClick();
-                Assert.False(logon.IsLogon);
-                Assert.NotEmpty(messages);
-            }
+            Assert.False(SignIn("wrong", false));
+            Assert.NotEmpty(messages);
         }
     }
 }
