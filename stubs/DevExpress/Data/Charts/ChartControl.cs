@@ -57,7 +57,10 @@ namespace DevExpress.XtraCharts
         public Diagram Diagram { get; set; }
         public Legend Legend { get; } = new Legend();
         public SeriesBase SeriesTemplate { get; private set; }
-        public SeriesCollection Series { get; } = new SeriesCollection();
+        private readonly SeriesCollection series = new SeriesCollection();
+
+        /// <summary>The chart's series, with those built from the DataSource.</summary>
+        public SeriesCollection Series { get { EnsureSeries(); return series; } }
         public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
         public AnnotationCollection Annotations { get; } = new AnnotationCollection();
         public ChartTextBase EmptyChartText { get; } = new ChartTextBase();
@@ -69,8 +72,8 @@ namespace DevExpress.XtraCharts
         public object DataSource { get { return dataSource; } set { dataSource = value; bound = null; Invalidate(); } }
         public Series[] SeriesSerializable
         {
-            get { return Series.Except(generated).ToArray(); }
-            set { Series.RemoveAll(s => !generated.Contains(s)); if (value != null) Series.AddRange(value); }
+            get { return series.Except(generated).ToArray(); }
+            set { series.RemoveAll(s => !generated.Contains(s)); if (value != null) series.AddRange(value); }
         }
 
         public event HotTrackEventHandler ObjectHotTracked;
@@ -120,7 +123,7 @@ namespace DevExpress.XtraCharts
                 SeriesTemplate.View == null ? "" : SeriesTemplate.View.GetType().Name + SeriesTemplate.View.GetHashCode(), SeriesTemplate.LabelsVisibility);
             if (key == bound) return;
             bound = key;
-            foreach (Series s in generated) Series.Remove(s);
+            foreach (Series s in generated) series.Remove(s);
             generated.Clear();
             if (dataSource == null) return;
             string valueMember = (SeriesTemplate.ValueDataMembersSerializable ?? "").Split(';')[0].Trim();
@@ -148,7 +151,7 @@ namespace DevExpress.XtraCharts
                 s.Points.Clear();
                 s.Points.AddRange(sorted);
             }
-            Series.AddRange(generated);
+            series.AddRange(generated);
         }
 
         internal string LegendTextOf(Series s)
