@@ -189,7 +189,7 @@ namespace DevExpress.XtraCharts
             int w = Width > 10 ? Width : 800, h = Height > 10 ? Height : 500;
             Bitmap bmp = new Bitmap(w, h);
             using (Graphics g = Graphics.FromImage(bmp))
-                new ChartPainter(this).Paint(g, new Rectangle(0, 0, w, h));
+                painter.Paint(g, new Rectangle(0, 0, w, h));
             return bmp;
         }
 
@@ -242,8 +242,14 @@ namespace DevExpress.XtraCharts
 
         // ---------------- hit testing and mouse ----------------
 
-        public ChartHitInfo CalcHitInfo(Point pt) { return painter.HitTest(pt); }
-        public ChartHitInfo CalcHitInfo(int x, int y) { return painter.HitTest(new Point(x, y)); }
+        /// <summary>What lies at a point of the chart as last drawn (drawn first if it never was).</summary>
+        public ChartHitInfo CalcHitInfo(Point pt)
+        {
+            if (painter.Plot.IsEmpty) Render().Dispose();
+            return painter.HitTest(pt);
+        }
+
+        public ChartHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {

@@ -48,6 +48,7 @@ namespace DevExpress.XtraCharts
         internal RectangleF Plot;
         // geometry for hit tests
         internal readonly List<KeyValuePair<RectangleF, object>> Areas = new List<KeyValuePair<RectangleF, object>>();
+        internal readonly List<KeyValuePair<RectangleF, object>> Front = new List<KeyValuePair<RectangleF, object>>();   // drawn last, hit first
         internal readonly List<KeyValuePair<PointF[], Series>> Lines = new List<KeyValuePair<PointF[], Series>>();
         internal readonly List<KeyValuePair<PointF[], Annotation>> Connectors = new List<KeyValuePair<PointF[], Annotation>>();
         internal readonly Dictionary<Annotation, PointF> Anchors = new Dictionary<Annotation, PointF>();
@@ -90,7 +91,7 @@ namespace DevExpress.XtraCharts
 
         public void Paint(Graphics g, Rectangle bounds)
         {
-            Areas.Clear(); Lines.Clear(); Connectors.Clear(); Anchors.Clear(); LegendBoxes.Clear(); Y.Clear();
+            Areas.Clear(); Front.Clear(); Lines.Clear(); Connectors.Clear(); Anchors.Clear(); LegendBoxes.Clear(); Y.Clear();
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
             g.FillRectangle(Brushes.White, bounds);
@@ -320,7 +321,7 @@ namespace DevExpress.XtraCharts
                         {
                             RectangleF br = new RectangleF(p.X - slotPix * 0.4f + bi * bw, Math.Min(p.Y, zero), bw, Math.Abs(zero - p.Y));
                             g.FillRectangle(b, br);
-                            Areas.Insert(0, new KeyValuePair<RectangleF, object>(br, s));
+                            Front.Add(new KeyValuePair<RectangleF, object>(br, s));
                         }
                 }
                 else if (s.View is LineSeriesView)
@@ -453,7 +454,7 @@ namespace DevExpress.XtraCharts
                 PointF a = onX ? new PointF(p, Plot.Top) : new PointF(Plot.Left, p), b = onX ? new PointF(p, Plot.Bottom) : new PointF(Plot.Right, p);
                 using (Pen pen = new Pen(c.Color, Math.Max(1, c.LineStyle.Thickness)) { DashStyle = ToDash(c.LineStyle.DashStyle) })
                     g.DrawLine(pen, a, b);
-                Areas.Insert(0, new KeyValuePair<RectangleF, object>(onX ? new RectangleF(p - 3, Plot.Top, 6, Plot.Height) : new RectangleF(Plot.Left, p - 3, Plot.Width, 6), c));
+                Front.Add(new KeyValuePair<RectangleF, object>(onX ? new RectangleF(p - 3, Plot.Top, 6, Plot.Height) : new RectangleF(Plot.Left, p - 3, Plot.Width, 6), c));
                 if (!c.Title.Visible || string.IsNullOrEmpty(c.Title.Text)) continue;
                 SizeF sz = g.MeasureString(c.Title.Text, c.Title.Font);
                 using (SolidBrush tb = new SolidBrush(c.Title.TextColor))
@@ -569,7 +570,7 @@ namespace DevExpress.XtraCharts
                     using (SolidBrush tb = new SolidBrush(a.TextColor))
                     using (StringFormat sf = new StringFormat { Alignment = a.TextAlignment, LineAlignment = StringAlignment.Center })
                         g.DrawString(a.Text, a.Font, tb, box, sf);
-                Areas.Insert(0, new KeyValuePair<RectangleF, object>(RectangleF.Inflate(box, 2, 2), a));
+                Front.Add(new KeyValuePair<RectangleF, object>(RectangleF.Inflate(box, 2, 2), a));
             }
         }
 
@@ -603,8 +604,9 @@ namespace DevExpress.XtraCharts
             ChartHitInfo h = new ChartHitInfo();
             foreach (KeyValuePair<PointF[], Annotation> c in Connectors)
                 if (SegDist(pt, c.Key[0], c.Key[1]) <= 4) { h.Annotation = c.Value; return h; }
-            foreach (KeyValuePair<RectangleF, object> a in Areas)
+            for (int i = Front.Count - 1; i >= 0; i--)
             {
+                KeyValuePair<RectangleF, object> a = Front[i];
                 if (!a.Key.Contains(pt)) continue;
                 if (a.Value is Annotation) { h.Annotation = (Annotation)a.Value; return h; }
                 if (a.Value is ConstantLine) { h.ConstantLine = (ConstantLine)a.Value; return h; }
@@ -620,6 +622,7 @@ namespace DevExpress.XtraCharts
             foreach (KeyValuePair<RectangleF, object> a in Areas)
             {
                 if (!a.Key.Contains(pt)) continue;
+                if (a.Value is Series) { h.Series = (Series)a.Value; return h; }
                 if (a.Value is AxisBase) { h.Axis = (AxisBase)a.Value; return h; }
                 if (a.Value is Strip) { h.Strip = (Strip)a.Value; return h; }
                 if (a.Value is ChartTitle) { h.ChartTitle = (ChartTitle)a.Value; return h; }
