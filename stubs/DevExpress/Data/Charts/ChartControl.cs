@@ -16,11 +16,6 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public static class SeriesViewFactory
-    {
-        public static SeriesViewBase CreateInstance(ViewType viewType) { return ChartControl.CreateView(viewType); }
-    }
-
     public class ChartControl : Control, ISupportInitialize
     {
         private object dataSource;
@@ -248,8 +243,6 @@ namespace DevExpress.XtraCharts
             if (painter.Plot.IsEmpty) Render().Dispose();
             return painter.HitTest(pt);
         }
-
-        public ChartHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {

@@ -336,8 +336,6 @@ namespace DevExpress.XtraTreeList.Columns
 
     public class TreeListColumnCollection : List<TreeListColumn>
     {
-        public TreeListColumn this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
-        public TreeListColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
     }
 }
 
@@ -352,9 +350,6 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes(TreeList tree, TreeListNode owner) { this.tree = tree; this.owner = owner; }
 
         private TreeNodeCollection ViewNodes { get { return owner == null ? ((TreeView)tree).Nodes : owner.View.Nodes; } }
-
-        public TreeList TreeList { get { return tree; } }
-        public TreeListNode ParentNode { get { return owner; } }
 
         protected override void InsertItem(int index, TreeListNode item)
         {
@@ -412,13 +407,11 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public TreeListNodes Nodes { get; private set; }
         public TreeListNode ParentNode { get; internal set; }
-        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
         public int ImageIndex { get { return View.ImageIndex; } set { View.ImageIndex = value; } }
         public int SelectImageIndex { get { return View.SelectedImageIndex; } set { View.SelectedImageIndex = value; } }
         public int StateImageIndex { get; set; } = -1;
         public bool Expanded { get { return View.IsExpanded; } set { if (value) View.Expand(); else View.Collapse(); } }
         public bool Selected { get { return TreeList.Selection.Contains(this); } set { TreeList.SetSelected(this, value); } }
-        public bool Focused { get { return TreeList.FocusedNode == this; } }
 
         /// <summary>True when the node has children or is marked as having some still to load.</summary>
         public bool HasChildren
@@ -447,15 +440,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (Row != null && field != null && Row.Table.Columns.Contains(field)) return Row[field] == DBNull.Value ? null : Row[field];
             int i = c != null ? TreeList.Columns.IndexOf(c) : field != null ? TreeList.Columns.FindIndex(x => x.FieldName == field) : column is int ? (int)column : -1;
             return i >= 0 && i < values.Length ? values[i] : null;
-        }
-
-        public void SetValue(object column, object value)
-        {
-            TreeListColumn c = column as TreeListColumn;
-            int i = c != null ? TreeList.Columns.IndexOf(c) : column is int ? (int)column : TreeList.Columns.FindIndex(x => x.FieldName == column as string);
-            if (i < 0 || i >= values.Length) return;
-            values[i] = value;
-            if (i == TreeList.TextColumn) View.Text = Convert.ToString(value);
         }
 
         public override string ToString() { return View.Text; }
