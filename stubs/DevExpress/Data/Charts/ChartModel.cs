@@ -176,7 +176,7 @@ namespace DevExpress.XtraCharts
         public StripLimit MaxLimit { get; } = new StripLimit();
         public string AxisLabelText { get; set; }
         public bool ShowAxisLabel { get; set; }
-        public Color Color { get; set; } = Color.FromArgb(60, Color.SteelBlue);
+        public Color Color { get; set; } = Color.SteelBlue;
         public bool Visible { get; set; } = true;
     }
 
