@@ -137,10 +137,51 @@ namespace DevExpress.XtraTreeList
             ImageList = il;
         }
 
+        private TextBox findBox;
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             if (images != null && ImageList == null) ApplyImages();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && OptionsFind.FindMode == FindMode.Always && findBox == null && Parent != null) ShowFindPanel();
+        }
+
+        /// <summary>A text box over the tree; the loaded nodes whose text holds it are marked and shown.</summary>
+        private void ShowFindPanel()
+        {
+            findBox = new TextBox();
+            findBox.TextChanged += (s, e) => Find(findBox.Text.Trim());
+            if (Dock == DockStyle.Fill)
+            {
+                findBox.Dock = DockStyle.Top;
+                Parent.Controls.Add(findBox);
+                Parent.Controls.SetChildIndex(findBox, Parent.Controls.GetChildIndex(this) + 1);
+            }
+            else
+            {
+                findBox.SetBounds(Left, Top, Width, 22);
+                findBox.Anchor = Anchor & ~AnchorStyles.Bottom;
+                Parent.Controls.Add(findBox);
+                SetBounds(Left, Top + 24, Width, Height - 24);
+            }
+        }
+
+        private void Find(string text)
+        {
+            List<string> fields = (OptionsFind.FindFilterColumns ?? "*").Split(';').Select(f => f.Trim()).ToList();
+            BeginUpdate();
+            foreach (TreeListNode n in AllNodes())
+            {
+                bool hit = text.Length > 0 && Columns.Where(c => fields.Contains("*") || fields.Contains(c.FieldName)).Any(c => Convert.ToString(n.GetValue(c)).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0);
+                n.View.BackColor = hit ? Color.Yellow : Color.Empty;
+                if (hit) n.View.EnsureVisible();
+            }
+            EndUpdate();
         }
 
         /// <summary>The rows of a DataTable as nodes: each row under the row whose KeyFieldName equals its ParentFieldName.</summary>
