@@ -16,11 +16,6 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public static class SeriesViewFactory
-    {
-        public static SeriesViewBase CreateInstance(ViewType viewType) { return ChartControl.CreateView(viewType); }
-    }
-
     public class ChartControl : Control, ISupportInitialize
     {
         private object dataSource;
@@ -57,7 +52,10 @@ namespace DevExpress.XtraCharts
         public Diagram Diagram { get; set; }
         public Legend Legend { get; } = new Legend();
         public SeriesBase SeriesTemplate { get; private set; }
-        public SeriesCollection Series { get; } = new SeriesCollection();
+        private readonly SeriesCollection series = new SeriesCollection();
+
+        /// <summary>The chart's series, with those built from the DataSource.</summary>
+        public SeriesCollection Series { get { EnsureSeries(); return series; } }
         public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
         public AnnotationCollection Annotations { get; } = new AnnotationCollection();
         public ChartTextBase EmptyChartText { get; } = new ChartTextBase();
@@ -69,8 +67,8 @@ namespace DevExpress.XtraCharts
         public object DataSource { get { return dataSource; } set { dataSource = value; bound = null; Invalidate(); } }
         public Series[] SeriesSerializable
         {
-            get { return Series.Except(generated).ToArray(); }
-            set { Series.RemoveAll(s => !generated.Contains(s)); if (value != null) Series.AddRange(value); }
+            get { return series.Except(generated).ToArray(); }
+            set { series.RemoveAll(s => !generated.Contains(s)); if (value != null) series.AddRange(value); }
         }
 
         public event HotTrackEventHandler ObjectHotTracked;
@@ -120,7 +118,7 @@ namespace DevExpress.XtraCharts
                 SeriesTemplate.View == null ? "" : SeriesTemplate.View.GetType().Name + SeriesTemplate.View.GetHashCode(), SeriesTemplate.LabelsVisibility);
             if (key == bound) return;
             bound = key;
-            foreach (Series s in generated) Series.Remove(s);
+            foreach (Series s in generated) series.Remove(s);
             generated.Clear();
             if (dataSource == null) return;
             string valueMember = (SeriesTemplate.ValueDataMembersSerializable ?? "").Split(';')[0].Trim();
@@ -148,7 +146,7 @@ namespace DevExpress.XtraCharts
                 s.Points.Clear();
                 s.Points.AddRange(sorted);
             }
-            Series.AddRange(generated);
+            series.AddRange(generated);
         }
 
         internal string LegendTextOf(Series s)
@@ -186,7 +184,7 @@ namespace DevExpress.XtraCharts
             int w = Width > 10 ? Width : 800, h = Height > 10 ? Height : 500;
             Bitmap bmp = new Bitmap(w, h);
             using (Graphics g = Graphics.FromImage(bmp))
-                new ChartPainter(this).Paint(g, new Rectangle(0, 0, w, h));
+                painter.Paint(g, new Rectangle(0, 0, w, h));
             return bmp;
         }
 
@@ -239,8 +237,12 @@ namespace DevExpress.XtraCharts
 
         // ---------------- hit testing and mouse ----------------
 
-        public ChartHitInfo CalcHitInfo(Point pt) { return painter.HitTest(pt); }
-        public ChartHitInfo CalcHitInfo(int x, int y) { return painter.HitTest(new Point(x, y)); }
+        /// <summary>What lies at a point of the chart as last drawn (drawn first if it never was).</summary>
+        public ChartHitInfo CalcHitInfo(Point pt)
+        {
+            if (painter.Plot.IsEmpty) Render().Dispose();
+            return painter.HitTest(pt);
+        }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {

@@ -137,10 +137,51 @@ namespace DevExpress.XtraTreeList
             ImageList = il;
         }
 
+        private TextBox findBox;
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
             if (images != null && ImageList == null) ApplyImages();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && OptionsFind.FindMode == FindMode.Always && findBox == null && Parent != null) ShowFindPanel();
+        }
+
+        /// <summary>A text box over the tree; the loaded nodes whose text holds it are marked and shown.</summary>
+        private void ShowFindPanel()
+        {
+            findBox = new TextBox();
+            findBox.TextChanged += (s, e) => Find(findBox.Text.Trim());
+            if (Dock == DockStyle.Fill)
+            {
+                findBox.Dock = DockStyle.Top;
+                Parent.Controls.Add(findBox);
+                Parent.Controls.SetChildIndex(findBox, Parent.Controls.GetChildIndex(this) + 1);
+            }
+            else
+            {
+                findBox.SetBounds(Left, Top, Width, 22);
+                findBox.Anchor = Anchor & ~AnchorStyles.Bottom;
+                Parent.Controls.Add(findBox);
+                SetBounds(Left, Top + 24, Width, Height - 24);
+            }
+        }
+
+        private void Find(string text)
+        {
+            List<string> fields = (OptionsFind.FindFilterColumns ?? "*").Split(';').Select(f => f.Trim()).ToList();
+            BeginUpdate();
+            foreach (TreeListNode n in AllNodes())
+            {
+                bool hit = text.Length > 0 && Columns.Where(c => fields.Contains("*") || fields.Contains(c.FieldName)).Any(c => Convert.ToString(n.GetValue(c)).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0);
+                n.View.BackColor = hit ? Color.Yellow : Color.Empty;
+                if (hit) n.View.EnsureVisible();
+            }
+            EndUpdate();
         }
 
         /// <summary>The rows of a DataTable as nodes: each row under the row whose KeyFieldName equals its ParentFieldName.</summary>
@@ -336,8 +377,6 @@ namespace DevExpress.XtraTreeList.Columns
 
     public class TreeListColumnCollection : List<TreeListColumn>
     {
-        public TreeListColumn this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
-        public TreeListColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
     }
 }
 
@@ -352,9 +391,6 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes(TreeList tree, TreeListNode owner) { this.tree = tree; this.owner = owner; }
 
         private TreeNodeCollection ViewNodes { get { return owner == null ? ((TreeView)tree).Nodes : owner.View.Nodes; } }
-
-        public TreeList TreeList { get { return tree; } }
-        public TreeListNode ParentNode { get { return owner; } }
 
         protected override void InsertItem(int index, TreeListNode item)
         {
@@ -412,13 +448,11 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public TreeListNodes Nodes { get; private set; }
         public TreeListNode ParentNode { get; internal set; }
-        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
         public int ImageIndex { get { return View.ImageIndex; } set { View.ImageIndex = value; } }
         public int SelectImageIndex { get { return View.SelectedImageIndex; } set { View.SelectedImageIndex = value; } }
         public int StateImageIndex { get; set; } = -1;
         public bool Expanded { get { return View.IsExpanded; } set { if (value) View.Expand(); else View.Collapse(); } }
         public bool Selected { get { return TreeList.Selection.Contains(this); } set { TreeList.SetSelected(this, value); } }
-        public bool Focused { get { return TreeList.FocusedNode == this; } }
 
         /// <summary>True when the node has children or is marked as having some still to load.</summary>
         public bool HasChildren
@@ -447,15 +481,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (Row != null && field != null && Row.Table.Columns.Contains(field)) return Row[field] == DBNull.Value ? null : Row[field];
             int i = c != null ? TreeList.Columns.IndexOf(c) : field != null ? TreeList.Columns.FindIndex(x => x.FieldName == field) : column is int ? (int)column : -1;
             return i >= 0 && i < values.Length ? values[i] : null;
-        }
-
-        public void SetValue(object column, object value)
-        {
-            TreeListColumn c = column as TreeListColumn;
-            int i = c != null ? TreeList.Columns.IndexOf(c) : column is int ? (int)column : TreeList.Columns.FindIndex(x => x.FieldName == column as string);
-            if (i < 0 || i >= values.Length) return;
-            values[i] = value;
-            if (i == TreeList.TextColumn) View.Text = Convert.ToString(value);
         }
 
         public override string ToString() { return View.Text; }
