@@ -84,6 +84,14 @@ namespace CydaRo.Tests
                 Assert.NotNull(Find<WelcomeDataControl>(welcome, "WelcomeDataControl"));
                 var grid = Find<DevExpress.XtraGrid.GridControl>(Find<Control>(welcome, "newsCtrl"), "gridNews");
                 Assert.NotEmpty(((DataTable)grid.DataSource).Rows);
+
+                // a data link (钢铁, key 001) opens the data screen at its key
+                var link = Find<ItemLabel>(welcome, "itemLabel3");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
+                Pump(500);
+                Assert.IsType<DataUserControl>(main.ActiveUI);
+                Assert.Equal("001", main.CommandKey);
+                Assert.Equal(link.Caption, main.Caption);
             }
         }
 

@@ -72,7 +72,7 @@ namespace CydaRo.Win.Solvenix.UIService.Function
 
         private static string HtmlToText(string html)
         {
-            string text = Regex.Replace(html, @"<(script|style)[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            string text = Regex.Replace(html, @"<(script|style|head)\b[^>]*>.*?</\1>", "", RegexOptions.Singleline | RegexOptions.IgnoreCase);
             text = Regex.Replace(text, @"<br\s*/?>|</p>|</div>|</h\d>|</li>|</tr>", "\r\n", RegexOptions.IgnoreCase);
             text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]+>", ""));
             return Regex.Replace(text, @"[ \t]*(\r?\n[ \t]*)+", "\r\n").Trim();
