@@ -69,6 +69,27 @@ namespace CydaRo.Tests
         }
 
         [Fact]
+        public void ActivationIsRefusedAndLeavesNoRegistration()
+        {
+            using (var check = new FrmCheckAccount())
+            {
+                check.Show();
+                Pump(100);
+                Find<Button>(check, "btnOK").PerformClick();
+                Assert.Equal(new[] { "用户名不许为空" }, messages);
+                Find<Control>(check, "edtUserCode").Text = "demo";
+                Find<Control>(check, "edtPassword").Text = "demo123";
+                Find<Control>(check, "edtSN").Text = "ABCD-1234";
+                Find<Button>(check, "btnOK").PerformClick();
+                Assert.Contains("注册码", messages[1]);
+                Assert.NotEqual(DialogResult.OK, check.DialogResult);
+            }
+            // the next start finds no registration and asks again
+            Assert.True(SysStatic.SysInit());
+            Assert.True(string.IsNullOrWhiteSpace(CydaRo.Utils.AppStatic.SN));
+        }
+
+        [Fact]
         public void LogonSyncsAndMainOpensOnWelcomeDashboard()
         {
             Assert.True(SignIn("demo123", false), string.Join("\n", messages));
