@@ -53,7 +53,7 @@ namespace CydaRo.Tests
         /// <summary>
         /// Fills FrmLogon as a user does (user demo of the stand-in's users file) and presses OK
         /// </summary>
-        private bool SignIn(string password, bool keep)
+        internal static bool SignIn(string password, bool keep)
         {
             using (var logon = new FrmLogon())
             {

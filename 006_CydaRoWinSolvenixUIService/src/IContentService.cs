@@ -20,6 +20,7 @@ namespace CydaRo.Win.Solvenix.UIService
         News,
         Doc,
         Help,
+        LeftTreeNodeClick,
 
         /// <summary>
         /// Explicit numbering leaves 7 to 10 unused.

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("CydaRo.Tests")]
+[assembly: InternalsVisibleTo("CydaRo.Win.Solvenix.ExcelAddIn.Example")]
