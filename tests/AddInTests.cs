@@ -82,11 +82,16 @@ namespace CydaRo.Tests
             timer.Start();
         }
 
-        private FrmMain OpenCategory(RibbonButtonPick pick)
+        /// <summary>Behind the licence check, as the App's tries: local start-up, then sign-in through FrmLogon</summary>
+        private void SignIn()
         {
-            // behind the licence check, as the App's tries: local start-up, then sign-in through FrmLogon
             Assert.True(SysStatic.SysInit());
             Assert.True(AppStartTests.SignIn("demo123", false), string.Join("\n", messages));
+        }
+
+        private FrmMain OpenCategory(RibbonButtonPick pick)
+        {
+            SignIn();
             pick(ribbon).PerformClick();
             Pump(800);
             return Assert.Single(Application.OpenForms.OfType<FrmMain>());
@@ -167,6 +172,27 @@ namespace CydaRo.Tests
             Assert.Equal(decimal.Parse(newest[3]), decimal.Parse(now[3]));
             Assert.Equal("", Text(sheet, last + 1, 1));
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void RefreshWithoutADateUnderTheDateMarkerShowsItsMessage()
+        {
+            SignIn();
+            var sheet = (Excel.Worksheet)excel.ActiveSheet;
+            sheet.Cells[2, 1] = "2024-01-05";
+            ribbon.刷新数据.PerformClick();
+            Assert.Empty(messages);
+            Assert.Equal("", Text(sheet, 3, 1));
+
+            // the export's markers (title, index code, date) with no exported row under the date marker
+            sheet.Cells[1, 1].AddComment("标题");
+            sheet.Cells[1, 2].AddComment("001005001");
+            sheet.Cells[2, 2] = "铁矿石 62%澳粉 青岛港";
+            sheet.Cells[2, 1] = null;
+            sheet.Cells[3, 1].AddComment("日期");
+            ribbon.刷新数据.PerformClick();
+            Assert.Equal("日期格式错误", Assert.Single(messages));
+            Assert.Equal("", Text(sheet, 4, 2));
         }
     }
 }
