@@ -171,6 +171,5 @@ namespace CydaRo.Utils
         /// 联系电话
         /// </summary>
         public static string TelNo { get; set; }
-
     }
 }
