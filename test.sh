@@ -6,10 +6,13 @@ export MONO_IOMAP=all
 dotnet build CydaRo.sln -c Debug -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 
 # the data-centre stand-in (stubs/DataCenter) answers the remote tests on 127.0.0.1:18731
+# (DC_PORT=N moves the built server's and tests' configs to another port, for runs side by side)
+PORT=${DC_PORT:-18731}
+[ "$PORT" = 18731 ] || sed -i "s/18731/$PORT/g" stubs/DataCenter/bin/Debug/DataCenter.exe.config tests/bin/Debug/CydaRo.Tests.dll.config
 mono stubs/DataCenter/bin/Debug/DataCenter.exe > /tmp/cydaro-datacenter.log 2>&1 &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
-for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/18731) 2>/dev/null && break; sleep 0.2; done
+for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.2; done
 
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 OUT=tests/bin/Debug
