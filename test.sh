@@ -8,7 +8,9 @@ dotnet build CydaRo.sln -c Debug -nologo -v q || { echo "0 passed, 1 failed"; ex
 # the data-centre stand-in (stubs/DataCenter) answers the remote tests on 127.0.0.1:18731
 # (DC_PORT=N moves the built server's and tests' configs to another port, for runs side by side)
 PORT=${DC_PORT:-18731}
-[ "$PORT" = 18731 ] || sed -i "s/18731/$PORT/g" stubs/DataCenter/bin/Debug/DataCenter.exe.config tests/bin/Debug/CydaRo.Tests.dll.config
+cp stubs/DataCenter/App.config stubs/DataCenter/bin/Debug/DataCenter.exe.config
+cp tests/App.config tests/bin/Debug/CydaRo.Tests.dll.config
+sed -i "s/18731/$PORT/g" stubs/DataCenter/bin/Debug/DataCenter.exe.config tests/bin/Debug/CydaRo.Tests.dll.config
 mono stubs/DataCenter/bin/Debug/DataCenter.exe > /tmp/cydaro-datacenter.log 2>&1 &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
