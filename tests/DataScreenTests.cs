@@ -31,18 +31,21 @@ namespace CydaRo.Tests
         private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> prompt = DXMessage.Prompt;
         private readonly string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
         private FrmMain main;
+        // one local database and sign-in for the class (each sign-in syncs everything from the stand-in)
+        private static readonly string DbFile = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".db");
+        private static string signedIn;
 
         public DataScreenTests()
         {
             DXMessage.Prompt = (text, caption, buttons, icon) => { messages.Add(text); return DialogResult.OK; };
-            CommandManager.DataFile = Path.Combine(Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".db");
+            if (CommandManager.DataFile != DbFile) signedIn = null;
+            CommandManager.DataFile = DbFile;
             Assert.True(SysStatic.SysInit());
         }
 
         public void Dispose()
         {
             if (main != null) main.Dispose();
-            CommandManager.DataFile = null;
             DXMessage.Prompt = prompt;
             File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
         }
@@ -101,6 +104,7 @@ namespace CydaRo.Tests
         /// </summary>
         private DataUserControl Open(string user, string password, string tag)
         {
+            if (signedIn != user)
             using (var logon = new FrmLogon())
             {
                 logon.Show();
@@ -109,17 +113,21 @@ namespace CydaRo.Tests
                 Find<Control>(logon, "edtPassword").Text = password;
                 Find<Button>(logon, "btnOK").PerformClick();
                 Assert.True(logon.IsLogon, string.Join("\n", messages));
+                signedIn = user;
             }
             main = new FrmMain();
             main.Show();
             Pump(500);
             Click(main.TopMenu.FindButton(tag));
-            Pump(200);
+            var uc = Assert.IsType<DataUserControl>(main.ActiveUI);
+            for (int i = 0; i < 50 && Field<DevExpress.XtraTreeList.TreeList>(uc, "treeData").Nodes.Count == 0; i++)
+                Pump(100);
+            Assert.True(Field<DevExpress.XtraTreeList.TreeList>(uc, "treeData").Nodes.Count > 0, string.Join("\n", messages));
             // every fetch in these tests reads the whole series unless a test sets the dates
             DataConfig.DateOption.Option = ExpDateOption.EnumOption.All;
             DataConfig.DateOption.StartDate = DateTime.MinValue;
             DataConfig.DateOption.EndDate = DateTime.MaxValue;
-            return Assert.IsType<DataUserControl>(main.ActiveUI);
+            return uc;
         }
 
         private static List<ExpEntity> Exps(DataUserControl uc)
@@ -260,7 +268,7 @@ namespace CydaRo.Tests
             Assert.Equal(new[] { "001001001", "001005001", "001015001" }, Exps(uc).Select(x => x.ExpCode).ToArray());
 
             Exps(uc).ForEach(x => x.Selected = false);
-            Click(Field<object>(uc, "popSelectAll"));
+            Click(Field<object>(uc, "itemPopSelectAll"));
             Assert.All(Exps(uc), x => Assert.True(x.Selected));
             Exps(uc)[1].Selected = false;
             Click(Field<Control>(uc, "btnDelExponent"));
@@ -279,6 +287,228 @@ namespace CydaRo.Tests
             var points = Chart(uc, Exps(uc)[0].ExpName);
             Assert.Equal(pivot.Count, points.Count);
             Assert.Equal(Monthly(new DateTime(2024, 4, 30)), points.Single(p => p.ExpDate == new DateTime(2024, 4, 30)).Value);
+        }
+
+        [Fact]
+        public void FindExponentSearchesAddsAndMovesToTheCategory()
+        {
+            DataUserControl uc = Open("demo", "demo123", "003");
+            Answer<FrmFindExponent>(f =>
+            {
+                var source = Find<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "edtSource");
+                Assert.Contains("市场调研", source.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Select(i => (string)i.Value));
+                source.EditValue = "市场调研";
+                Find<CheckEdit>(f, "edtSort003").Checked = false;
+                Find<Control>(f, "edtNoTxt").Text = "全国";
+                Find<Button>(f, "btnFind").PerformClick();
+                var table = (DataTable)Find<DevExpress.XtraGrid.GridControl>(f, "gridExp").DataSource;
+                Assert.Equal(new[] { "001001001" }, table.Rows.Cast<DataRow>().Select(r => (string)r["ExpCode"]).ToArray());
+                // a double-click with the Data screen set: the top menu moves to the index's category
+                Call(f, "viewExp_DoubleClick", null, EventArgs.Empty);
+                Assert.Equal("001", main.CommandKey);
+                Find<Button>(f, "btnAdd").PerformClick();
+            });
+            Find<Control>(uc, "edtFindText").Text = "螺纹钢";
+            Call(uc, "btnFind_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "001001001" }, Exps(uc).Select(x => x.ExpCode).ToArray());
+            Assert.Equal("普碳钢", (string)Field<DevExpress.XtraTreeList.TreeList>(uc, "treeData").Nodes[0].GetValue("ExpSortName"));
+        }
+
+        [Fact]
+        public void TemplatesAreSavedEditedAppliedAndDeleted()
+        {
+            DataUserControl uc = Open("demo", "demo123", "001");
+            AddFromTree(uc, "001015001");
+            // 个性设置: new template with two indices picked in FrmAddTemplet, then 增添 to the list
+            Answer<FrmTempletList>(list =>
+            {
+                Answer<FrmTempletEdit>(edit =>
+                {
+                    Find<Control>(edit, "edtTmpName").Text = "常用";
+                    Answer<FrmAddTemplet>(add =>
+                    {
+                        var t = (DataTable)Find<DevExpress.XtraGrid.GridControl>(add, "gridExp").DataSource;
+                        foreach (DataRow r in t.Rows)
+                            r["SelectItem"] = (string)r["ExpCode"] == "001005001" || (string)r["ExpCode"] == "003001001";
+                        OK(add);
+                    });
+                    Call(edit, "OnAddClick", null, EventArgs.Empty);
+                    OK(edit);
+                });
+                Find<Button>(list, "btnNew").PerformClick();
+                var rows = ((DataTable)Find<DevExpress.XtraGrid.GridControl>(list, "gridTemplet").DataSource).Rows;
+                Assert.Equal("常用", (string)rows[0]["TmpName"]);
+                Find<Button>(list, "btnAddToList").PerformClick();
+            });
+            Click(Field<Control>(uc, "btnCustomOption"));
+            Assert.Equal(new[] { "001015001", "001005001", "003001001" }, Exps(uc).Select(x => x.ExpCode).ToArray());
+
+            // edit: the first index goes, then 应用 replaces the list; then delete the template
+            Answer<FrmTempletList>(list =>
+            {
+                Answer<FrmTempletEdit>(edit =>
+                {
+                    Field<DevExpress.XtraGrid.Views.Grid.GridView>(edit, "viewExp").FocusedRowHandle = 0;
+                    Call(edit, "OnDelSelectClick", null, EventArgs.Empty);
+                    OK(edit);
+                });
+                Find<Button>(list, "btnEdit").PerformClick();
+                Find<Button>(list, "btnReplaceList").PerformClick();
+            });
+            Click(Field<Control>(uc, "btnCustomOption"));
+            Assert.Equal(new[] { "003001001" }, Exps(uc).Select(x => x.ExpCode).ToArray());
+            DataTable left;
+            Exception ex;
+            Answer<FrmTempletList>(list =>
+            {
+                Find<Button>(list, "btnDelete").PerformClick();
+                Find<Button>(list, "btnClose").PerformClick();
+            });
+            Click(Field<Control>(uc, "btnCustomOption"));
+            Assert.True(ExpDataStore.QueryTmpList(out left, out ex));
+            Assert.Empty(left.Rows);
+        }
+
+        [Fact]
+        public void CalendarSectionIsSavedAndUsedByTheNextFetch()
+        {
+            DataUserControl uc = Fetched("001015001");
+            Answer<FrmCalendarSetting>(f =>
+            {
+                Find<CheckEdit>(f, "edtDefaultSetting").Checked = false;
+                Find<CheckEdit>(f, "edtDateSection").Checked = true;
+                Find<DateEdit>(f, "edtStartDate").DateTime = new DateTime(2024, 1, 1);
+                Find<DateEdit>(f, "edtEndDate").DateTime = new DateTime(2024, 6, 30);
+                OK(f);
+            });
+            Click(Field<Control>(uc, "btnDateOption"));
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, Pivot(uc).Keys.Select(d => d.Month).OrderBy(m => m).ToArray());
+            Assert.Equal(Monthly(new DateTime(2024, 2, 29)), Pivot(uc)[new DateTime(2024, 2, 29)][0]);
+            // kept in the local database: read back as the next start reads it
+            DataConfig.LoadOption();
+            Assert.Equal(ExpDateOption.EnumOption.Section, DataConfig.DateOption.Option);
+            Assert.Equal(new DateTime(2024, 6, 30), DataConfig.DateOption.EndDate.Date);
+
+            // 全部 again; observations: the first 3 values
+            Answer<FrmCalendarSetting>(f =>
+            {
+                Find<CheckEdit>(f, "edtObs").Checked = true;
+                Find<SpinEdit>(f, "edtObsValue").Value = 3;
+                Find<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "edtObsName").EditValue = "观察值";
+                OK(f);
+            });
+            Click(Field<Control>(uc, "btnDateOption"));
+            Assert.Equal(3, Pivot(uc).Count);
+        }
+
+        [Fact]
+        public void RightsLimitMonthsAndTheDailyQueryCount()
+        {
+            // guest: category 001 with 36 months of data and 200 values a day
+            DataUserControl uc = Open("guest", "guest123", "001");
+            AddFromTree(uc, "001015001", "001001001");
+            Click(Field<Control>(uc, "btnGetData"));
+            var pivot = Pivot(uc);
+            DateTime bound = DateTime.Today.AddMonths(-36);
+            Assert.All(Chart(uc, Exps(uc)[0].ExpName), p => Assert.True(p.ExpDate >= bound));
+            Assert.Equal(36, Chart(uc, Exps(uc)[0].ExpName).Count);
+            // the daily index: the newest values up to what is left of the 200 (36 went to the monthly one)
+            Assert.Equal(200 - 36, Chart(uc, Exps(uc)[1].ExpName).Count);
+            var daily = Daily();
+            Assert.Equal(daily[daily.Keys.Max()], pivot[daily.Keys.Max()][1]);
+            // the count is spent: the next fetch brings nothing
+            Click(Field<Control>(uc, "btnGetData"));
+            Assert.Empty(Pivot(uc));
+            signedIn = null;
+        }
+
+        [Fact]
+        public void FrequencyChangeDailyToMonthlyAverage()
+        {
+            DataUserControl uc = Fetched("001001001");
+            Focus(uc, 0);
+            Answer<FrmRateSetting>(f =>
+            {
+                Find<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "edtRateName").EditValue = "5";
+                Find<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "edtDownRate").EditValue = "1";
+                OK(f);
+            });
+            Click(Field<object>(uc, "itemRmRateSetting"));
+            Click(Field<Control>(uc, "btnGetData"));
+            ExpEntity month = Exps(uc)[1];
+            Assert.Contains("【月】", month.ExpName);
+            var march = Daily().Where(x => x.Key.Year == 2024 && x.Key.Month == 3).Select(x => x.Value).Average();
+            Assert.Equal(Math.Round(march, 6), Math.Round(Pivot(uc)[new DateTime(2024, 3, 31)][1].Value, 6));
+        }
+
+        [Fact]
+        public void ChangeShiftComputeAndConstantAddDerivedIndices()
+        {
+            DataUserControl uc = Fetched("001015001");
+            uc.AddExpList(new[] { "003001001" });
+            Focus(uc, 0);
+            Answer<FrmChangeCompute>(f => { Find<CheckEdit>(f, "edtIsYear").Checked = false; OK(f); });   // 同比, 百分比变化
+            Click(Field<object>(uc, "itemRmChangeCompute"));
+            Focus(uc, 0);
+            Answer<FrmRateBack>(f => { Find<RadioGroupEdit>(f, "radioGroupEdit1").SelectedIndex = 1; Find<SpinEdit>(f, "edtRange").Value = 2; OK(f); });
+            Click(Field<object>(uc, "itemRmRateBack"));
+            Focus(uc, 0);
+            Answer<FrmRateCompute>(f => { Find<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "edtExp").EditValue = 1; OK(f); });   // 加 003001001
+            Click(Field<object>(uc, "itemRmRateCompute"));
+            Focus(uc, 0);
+            Answer<FrmConstantCompute>(f => { Find<RadioGroupEdit>(f, "edtMode").EditValue = "2"; Find<Control>(f, "edtConstant").Text = "1.5"; OK(f); });
+            Click(Field<object>(uc, "itemRmCSCompute"));
+            Click(Field<Control>(uc, "btnGetData"));
+
+            Assert.Equal(6, Exps(uc).Count);
+            var pivot = Pivot(uc);
+            DateTime d = new DateTime(2024, 6, 30);
+            Assert.Equal(Monthly(d) / Monthly(new DateTime(2023, 6, 30)) * 100, pivot[d][2]);
+            Assert.Equal(Monthly(new DateTime(2024, 4, 30)), pivot[d][3]);
+            int n = 17;   // 003001001 (工业增加值 同比): month-end n = 5 + 0.01n + 1.5 sin(2πn/12)
+            Assert.Equal(Monthly(d) + Math.Round(5m + 0.01m * n + 1.5m * (decimal)Math.Sin(2 * Math.PI * n / 12), 2, MidpointRounding.AwayFromZero), pivot[d][4]);
+            Assert.Equal(Monthly(d) * 1.5m, pivot[d][5]);
+        }
+
+        [Fact]
+        public void SumReplaceRenameCellSumCopyAndDecimals()
+        {
+            DataUserControl uc = Fetched("001015001");
+            ExpEntity exp = Exps(uc)[0];
+            Focus(uc, 0);
+            DateTime d = new DateTime(2024, 3, 31);
+            decimal old = Monthly(d);
+            Answer<FrmExpSum>(f =>
+            {
+                Assert.Equal(exp.TmpData.Count.ToString(), Find<Control>(f, "edtCount").Text);
+                Assert.Equal(exp.TmpData.Sum(x => x.Value), decimal.Parse(Find<Control>(f, "edtSum").Text));
+                OK(f);
+            });
+            Click(Field<object>(uc, "itemRmSum"));
+            Answer<FrmRmReplace>(f => { Find<Control>(f, "edtOldValue").Text = old.ToString(); Find<Control>(f, "edtNewValue").Text = "1"; OK(f); });
+            Click(Field<object>(uc, "itemRmReplace"));
+            Assert.Equal(1m, exp.TmpData.Single(x => x.ExpDate == d).Value);
+            Assert.Contains("共替换1个数据", messages);
+
+            Answer<FrmEditExpName>(f => { Find<Control>(f, "edtExpName").Text = "粗钢日产"; OK(f); });
+            Click(Field<object>(uc, "itemPopEdit"));
+            Assert.Equal("粗钢日产", exp.ExpName);
+
+            // two cells of the pivot selected: their sum, the clipboard and the number format
+            var grid = Field<PivotGridControl>(uc, "gridData");
+            var rows = Pivot(uc).Keys.ToList();
+            int r1 = rows.IndexOf(new DateTime(2023, 1, 31)), r2 = rows.IndexOf(new DateTime(2023, 2, 28));
+            grid.ClearSelection();
+            grid.Rows[r1].Cells[1].Selected = true;
+            grid.Rows[r2].Cells[1].Selected = true;
+            Answer<FrmDGSum>(f => { Assert.Equal((Monthly(new DateTime(2023, 1, 31)) + Monthly(new DateTime(2023, 2, 28))).ToString(), Find<Control>(f, "edtSum").Text); OK(f); });
+            Click(Field<object>(uc, "itemDGSum"));
+            Click(Field<object>(uc, "itemDGReplace"));
+            Assert.Equal(new[] { Monthly(new DateTime(2023, 1, 31)).ToString("n2"), Monthly(new DateTime(2023, 2, 28)).ToString("n2") },
+                Clipboard.GetText().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries));
+            Click(Field<object>(uc, "itemDigits0"));
+            grid.Refresh();
+            Assert.Equal(Monthly(new DateTime(2023, 1, 31)).ToString("n0"), grid.Rows[r1].Cells[1].FormattedValue);
         }
     }
 }
