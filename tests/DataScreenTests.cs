@@ -96,7 +96,7 @@ namespace CydaRo.Tests
 
         private static void OK(Form f)
         {
-            Find<Button>(f, "btnOK").PerformClick();
+            Click(Find<Control>(f, "btnOK"));
         }
 
         /// <summary>
@@ -184,6 +184,11 @@ namespace CydaRo.Tests
                 table[(DateTime)grid.Cells.GetCellInfo(0, r).GetFieldValue(date)] = row;
             }
             return table;
+        }
+
+        private static decimal Value(DataUserControl uc, int index, DateTime date)
+        {
+            return Chart(uc, Exps(uc)[index].ExpName).Single(p => p.ExpDate == date).Value;
         }
 
         private static List<ExpData> Chart(DataUserControl uc, string name)
@@ -300,13 +305,13 @@ namespace CydaRo.Tests
                 source.EditValue = "市场调研";
                 Find<CheckEdit>(f, "edtSort003").Checked = false;
                 Find<Control>(f, "edtNoTxt").Text = "全国";
-                Find<Button>(f, "btnFind").PerformClick();
+                Click(Find<Control>(f, "btnFind"));
                 var table = (DataTable)Find<DevExpress.XtraGrid.GridControl>(f, "gridExp").DataSource;
                 Assert.Equal(new[] { "001001001" }, table.Rows.Cast<DataRow>().Select(r => (string)r["ExpCode"]).ToArray());
                 // a double-click with the Data screen set: the top menu moves to the index's category
                 Call(f, "viewExp_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal("001", main.CommandKey);
-                Find<Button>(f, "btnAdd").PerformClick();
+                Click(Find<Control>(f, "btnAdd"));
             });
             Find<Control>(uc, "edtFindText").Text = "螺纹钢";
             Call(uc, "btnFind_Click", null, EventArgs.Empty);
@@ -335,10 +340,11 @@ namespace CydaRo.Tests
                     Call(edit, "OnAddClick", null, EventArgs.Empty);
                     OK(edit);
                 });
-                Find<Button>(list, "btnNew").PerformClick();
+                Click(Find<Control>(list, "btnNew"));
                 var rows = ((DataTable)Find<DevExpress.XtraGrid.GridControl>(list, "gridTemplet").DataSource).Rows;
+                Assert.True(rows.Count == 1, string.Join("\n", messages));
                 Assert.Equal("常用", (string)rows[0]["TmpName"]);
-                Find<Button>(list, "btnAddToList").PerformClick();
+                Click(Find<Control>(list, "btnAddToList"));
             });
             Click(Field<Control>(uc, "btnCustomOption"));
             Assert.Equal(new[] { "001015001", "001005001", "003001001" }, Exps(uc).Select(x => x.ExpCode).ToArray());
@@ -352,8 +358,8 @@ namespace CydaRo.Tests
                     Call(edit, "OnDelSelectClick", null, EventArgs.Empty);
                     OK(edit);
                 });
-                Find<Button>(list, "btnEdit").PerformClick();
-                Find<Button>(list, "btnReplaceList").PerformClick();
+                Click(Find<Control>(list, "btnEdit"));
+                Click(Find<Control>(list, "btnReplaceList"));
             });
             Click(Field<Control>(uc, "btnCustomOption"));
             Assert.Equal(new[] { "003001001" }, Exps(uc).Select(x => x.ExpCode).ToArray());
@@ -361,8 +367,8 @@ namespace CydaRo.Tests
             Exception ex;
             Answer<FrmTempletList>(list =>
             {
-                Find<Button>(list, "btnDelete").PerformClick();
-                Find<Button>(list, "btnClose").PerformClick();
+                Click(Find<Control>(list, "btnDelete"));
+                Click(Find<Control>(list, "btnClose"));
             });
             Click(Field<Control>(uc, "btnCustomOption"));
             Assert.True(ExpDataStore.QueryTmpList(out left, out ex));
@@ -415,7 +421,7 @@ namespace CydaRo.Tests
             // the daily index: the newest values up to what is left of the 200 (36 went to the monthly one)
             Assert.Equal(200 - 36, Chart(uc, Exps(uc)[1].ExpName).Count);
             var daily = Daily();
-            Assert.Equal(daily[daily.Keys.Max()], pivot[daily.Keys.Max()][1]);
+            Assert.Equal(daily[daily.Keys.Max()], Chart(uc, Exps(uc)[1].ExpName).Last().Value);
             // the count is spent: the next fetch brings nothing
             Click(Field<Control>(uc, "btnGetData"));
             Assert.Empty(Pivot(uc));
@@ -438,7 +444,7 @@ namespace CydaRo.Tests
             ExpEntity month = Exps(uc)[1];
             Assert.Contains("【月】", month.ExpName);
             var march = Daily().Where(x => x.Key.Year == 2024 && x.Key.Month == 3).Select(x => x.Value).Average();
-            Assert.Equal(Math.Round(march, 6), Math.Round(Pivot(uc)[new DateTime(2024, 3, 31)][1].Value, 6));
+            Assert.Equal(Math.Round(march, 6), Math.Round(Value(uc, 1, new DateTime(2024, 3, 31)), 6));
         }
 
         [Fact]
@@ -461,13 +467,12 @@ namespace CydaRo.Tests
             Click(Field<Control>(uc, "btnGetData"));
 
             Assert.Equal(6, Exps(uc).Count);
-            var pivot = Pivot(uc);
             DateTime d = new DateTime(2024, 6, 30);
-            Assert.Equal(Monthly(d) / Monthly(new DateTime(2023, 6, 30)) * 100, pivot[d][2]);
-            Assert.Equal(Monthly(new DateTime(2024, 4, 30)), pivot[d][3]);
+            Assert.Equal(Monthly(d) / Monthly(new DateTime(2023, 6, 30)) * 100, Value(uc, 2, d));
+            Assert.Equal(Monthly(new DateTime(2024, 4, 30)), Value(uc, 3, d));
             int n = 17;   // 003001001 (工业增加值 同比): month-end n = 5 + 0.01n + 1.5 sin(2πn/12)
-            Assert.Equal(Monthly(d) + Math.Round(5m + 0.01m * n + 1.5m * (decimal)Math.Sin(2 * Math.PI * n / 12), 2, MidpointRounding.AwayFromZero), pivot[d][4]);
-            Assert.Equal(Monthly(d) * 1.5m, pivot[d][5]);
+            Assert.Equal(Monthly(d) + Math.Round(5m + 0.01m * n + 1.5m * (decimal)Math.Sin(2 * Math.PI * n / 12), 2, MidpointRounding.AwayFromZero), Value(uc, 4, d));
+            Assert.Equal(Monthly(d) * 1.5m, Value(uc, 5, d));
         }
 
         [Fact]

@@ -448,7 +448,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             // one.
             if (viewExp.FocusedRowHandle < 0) return;
             int[] rows = viewExp.GetSelectedRows();
-            if (rows == null && rows.Length == 0) return;
+            if (rows == null || rows.Length == 0) return;
             List<ExpEntity> expRow = new List<ExpEntity>();
             ExpEntity item = null;
             foreach (int r in rows)
