@@ -292,6 +292,12 @@ namespace CydaRo.Tests
             var points = Chart(uc, Exps(uc)[0].ExpName);
             Assert.Equal(pivot.Count, points.Count);
             Assert.Equal(Monthly(new DateTime(2024, 4, 30)), points.Single(p => p.ExpDate == new DateTime(2024, 4, 30)).Value);
+            // DATA_SCREEN_SHOW=ms keeps the pivot, then the chart, on screen for a look under Xvfb
+            int show = int.Parse(Environment.GetEnvironmentVariable("DATA_SCREEN_SHOW") ?? "0");
+            main.WindowState = show > 0 ? FormWindowState.Maximized : main.WindowState;
+            Pump(show);
+            Field<DevExpress.XtraTab.XtraTabControl>(uc, "tabChart").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(uc, "pageChart");
+            Pump(show);
         }
 
         [Fact]
@@ -514,6 +520,50 @@ namespace CydaRo.Tests
             Click(Field<object>(uc, "itemDigits0"));
             grid.Refresh();
             Assert.Equal(Monthly(new DateTime(2023, 1, 31)).ToString("n0"), grid.Rows[r1].Cells[1].FormattedValue);
+        }
+
+        [Fact]
+        public void MissingBaseZeroDivisorAndEmptySeriesAreLeftOut()
+        {
+            DataUserControl uc = Fetched("001015001");
+            // 环比 one month back as a difference: the first month has no base in the series
+            Focus(uc, 0);
+            Answer<FrmChangeCompute>(f =>
+            {
+                Find<CheckEdit>(f, "edtIsYear").Checked = false;
+                Find<CheckEdit>(f, "edtTSBI").Checked = false;
+                Find<CheckEdit>(f, "edtQoQ").Checked = true;
+                Find<SpinEdit>(f, "edtQoQPeriod").Value = 1;
+                Find<RadioGroupEdit>(f, "edtChangeMode").EditValue = "1";
+                OK(f);
+            });
+            Click(Field<object>(uc, "itemRmChangeCompute"));
+            // a constant divisor of zero is refused
+            Focus(uc, 0);
+            Answer<FrmConstantCompute>(f =>
+            {
+                Find<RadioGroupEdit>(f, "edtMode").EditValue = "3";
+                Find<Control>(f, "edtConstant").Text = "0";
+                OK(f);
+                Assert.Contains("除数不许为零", messages);
+                Find<Button>(f, "btnCancel").PerformClick();
+            });
+            Click(Field<object>(uc, "itemRmCSCompute"));
+            Assert.Equal(2, Exps(uc).Count);
+            Click(Field<Control>(uc, "btnGetData"));
+            var diff = Chart(uc, Exps(uc)[1].ExpName);
+            Assert.Equal(new DateTime(2023, 2, 28), diff[0].ExpDate);
+            Assert.Equal(Monthly(new DateTime(2023, 2, 28)) - Monthly(new DateTime(2023, 1, 31)), diff[0].Value);
+
+            // a date section before the series starts: the base and the derived index are empty, no error
+            DataConfig.DateOption.Option = ExpDateOption.EnumOption.Section;
+            DataConfig.DateOption.StartDate = new DateTime(2020, 1, 1);
+            DataConfig.DateOption.EndDate = new DateTime(2020, 12, 31);
+            int shown = messages.Count;
+            Click(Field<Control>(uc, "btnGetData"));
+            Assert.Empty(Pivot(uc));
+            Assert.Empty(Exps(uc)[1].TmpData);
+            Assert.Equal(shown, messages.Count);
         }
     }
 }

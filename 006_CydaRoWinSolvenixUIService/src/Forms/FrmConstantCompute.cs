@@ -40,6 +40,12 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             }
             var option = new ExpConstantOption();
             option.ComputeMode = (ExpComputeOption.EnumComputeMode)int.Parse(edtMode.EditValue.ToString());
+            if (option.ComputeMode == ExpComputeOption.EnumComputeMode.除 && constant == 0)
+            {
+                DXMessage.Info("除数不许为零");
+                edtConstant.Select();
+                return false;
+            }
             option.Constant = constant;
             Exp.ConstantOption = option;
             Exp.ExpName = string.Format("{0}【{1}】{2}", Exp.ExpName, option.ComputeMode, constant);
