@@ -206,6 +206,14 @@ namespace CydaRo.Tests
             return Math.Round(200m + 0.2m * n + 12m * (decimal)Math.Sin(2 * Math.PI * n / 12), 2, MidpointRounding.AwayFromZero);
         }
 
+        /// <summary>
+        /// The month-ends of 001015001 from the bound up to today
+        /// </summary>
+        private static List<DateTime> MonthEnds(DateTime bound)
+        {
+            return Enumerable.Range(0, 120).Select(i => MonthEnd(2023 + i / 12, i % 12 + 1)).Where(m => m >= bound && m <= DateTime.Today).ToList();
+        }
+
         private static DateTime MonthEnd(int year, int month)
         {
             return new DateTime(year, month, 1).AddMonths(1).AddDays(-1);
@@ -285,8 +293,9 @@ namespace CydaRo.Tests
         {
             DataUserControl uc = Fetched("001015001");
             var pivot = Pivot(uc);
-            DateTime last = MonthEnd(DateTime.Today.AddMonths(-1).Year, DateTime.Today.AddMonths(-1).Month);
-            Assert.Equal((DateTime.Today.Year - 2023) * 12 + DateTime.Today.Month - 1, pivot.Count);
+            var ends = MonthEnds(DateTime.MinValue);
+            DateTime last = ends.Last();
+            Assert.Equal(ends.Count, pivot.Count);
             Assert.Equal(Monthly(new DateTime(2023, 1, 31)), pivot[new DateTime(2023, 1, 31)][0]);
             Assert.Equal(Monthly(last), pivot[last][0]);
             var points = Chart(uc, Exps(uc)[0].ExpName);
@@ -423,9 +432,10 @@ namespace CydaRo.Tests
             var pivot = Pivot(uc);
             DateTime bound = DateTime.Today.AddMonths(-36);
             Assert.All(Chart(uc, Exps(uc)[0].ExpName), p => Assert.True(p.ExpDate >= bound));
-            Assert.Equal(36, Chart(uc, Exps(uc)[0].ExpName).Count);
-            // the daily index: the newest values up to what is left of the 200 (36 went to the monthly one)
-            Assert.Equal(200 - 36, Chart(uc, Exps(uc)[1].ExpName).Count);
+            int months = MonthEnds(bound).Count;
+            Assert.Equal(months, Chart(uc, Exps(uc)[0].ExpName).Count);
+            // the daily index: the newest values up to what is left of the 200 the monthly one used
+            Assert.Equal(200 - months, Chart(uc, Exps(uc)[1].ExpName).Count);
             var daily = Daily();
             Assert.Equal(daily[daily.Keys.Max()], Chart(uc, Exps(uc)[1].ExpName).Last().Value);
             // the count is spent: the next fetch brings nothing
