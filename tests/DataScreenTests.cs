@@ -301,12 +301,6 @@ namespace CydaRo.Tests
             var points = Chart(uc, Exps(uc)[0].ExpName);
             Assert.Equal(pivot.Count, points.Count);
             Assert.Equal(Monthly(new DateTime(2024, 4, 30)), points.Single(p => p.ExpDate == new DateTime(2024, 4, 30)).Value);
-            // DATA_SCREEN_SHOW=ms keeps the pivot, then the chart, on screen for a look under Xvfb
-            int show = int.Parse(Environment.GetEnvironmentVariable("DATA_SCREEN_SHOW") ?? "0");
-            main.WindowState = show > 0 ? FormWindowState.Maximized : main.WindowState;
-            Pump(show);
-            Field<DevExpress.XtraTab.XtraTabControl>(uc, "tabChart").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(uc, "pageChart");
-            Pump(show);
         }
 
         [Fact]
