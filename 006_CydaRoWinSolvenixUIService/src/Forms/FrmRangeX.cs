@@ -4,7 +4,7 @@ using DevExpress.XtraCharts;
 namespace CydaRo.Win.Solvenix.UIService.Forms
 {
     /// <summary>
-    /// X轴（时间）区域：StripRange 为空时新建并加到图形的Y轴，否则编辑该区域
+    /// X轴（时间）区域：StripRange 为空时新建并加到图形的X轴，否则编辑该区域
     /// </summary>
     public class FrmRangeX : FrmOKCancelBase
     {

@@ -287,7 +287,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             }
             else
             {
-                p.AxisXCoordinate.Axis = diagram.AxisX;
+                p.AxisYCoordinate.Axis = diagram.AxisY;
                 p.AxisYCoordinate.AxisValue = data.Value;
             }
 

@@ -1,0 +1,226 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CydaRo.BR.DataAccess;
+using CydaRo.Utils;
+using CydaRo.Win.Controls;
+using CydaRo.Win.Solvenix.UIService;
+using CydaRo.Win.Solvenix.UIService.Forms;
+using CydaRo.Win.Solvenix.UIService.UserControls;
+using DevExpress.XtraCharts;
+using Xunit;
+
+namespace CydaRo.Tests
+{
+    /// <summary>
+    /// Jobs 9, 10 and 15: chart tools, exports and the index screen, on the Data screen of a user
+    /// signed in through FrmLogon (behind the licence check) with indices fetched from the stand-in.
+    /// </summary>
+    public class ChartExportTests : IDisposable
+    {
+        private readonly List<string> messages = new List<string>();
+        private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> prompt = DXMessage.Prompt;
+        private readonly string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+        private FrmMain main;
+        private DataUserControl data;
+
+        public ChartExportTests()
+        {
+            // answers OK, except to the offer to open an exported file
+            DXMessage.Prompt = (text, caption, buttons, icon) => { messages.Add(text); return text.StartsWith("是否打开") ? DialogResult.Cancel : DialogResult.OK; };
+            CommandManager.DataFile = Path.Combine(Path.GetTempPath(), "chart-" + Guid.NewGuid().ToString("N") + ".db");
+            Assert.True(SysStatic.SysInit());
+            // the new database holds no synced parts yet (SysInit keeps what an earlier test loaded)
+            AppStatic.ExponentCatalogVersion = AppStatic.SettingVersion = AppStatic.DateSettingVersion = AppStatic.HomeChartVersion = null;
+            AppStatic.HomePriceVersion = AppStatic.NewsCatalogVersion = AppStatic.DocCatalogVersion = null;
+            using (var logon = new FrmLogon())
+            {
+                logon.Show();
+                Pump(200);
+                Find<Control>(logon, "edtUserCode").Text = "demo";
+                Find<Control>(logon, "edtPassword").Text = "demo123";
+                Find<Button>(logon, "btnOK").PerformClick();
+                Assert.True(logon.IsLogon, string.Join("\n", messages));
+            }
+        }
+
+        public void Dispose()
+        {
+            if (main != null) main.Dispose();
+            CommandManager.DataFile = null;
+            DXMessage.Prompt = prompt;
+            File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, config);
+        }
+
+        private static void Pump(int ms)
+        {
+            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Calls a private handler of the control as its button or menu item would</summary>
+        private static void Call(object o, string handler, params object[] args)
+        {
+            var m = o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+            m.Invoke(o, args.Length == 0 ? new object[m.GetParameters().Length] : args);
+        }
+
+        /// <summary>Runs open while the modal dialogs it shows are answered in turn by the steps</summary>
+        private static void Answering(Action open, params Func<Form, bool>[] steps)
+        {
+            var queue = new Queue<Func<Form, bool>>(steps);
+            EventHandler idle = (s, e) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                if (queue.Count > 0 && f != null && queue.Peek()(f)) queue.Dequeue();
+            };
+            Application.Idle += idle;
+            try { open(); }
+            finally { Application.Idle -= idle; }
+            Assert.Empty(queue);
+        }
+
+        private static Func<Form, bool> Step<T>(Action<T> answer) where T : Form
+        {
+            return f => { var t = f as T; if (t == null) return false; answer(t); return true; };
+        }
+
+        /// <summary>Types a path into the open/save file dialog and accepts it</summary>
+        private static Func<Form, bool> FileStep(string path)
+        {
+            return f =>
+            {
+                if (!(f.Owner == null && f.GetType().DeclaringType == typeof(CommonDialog))) return false;
+                f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+                return true;
+            };
+        }
+
+        private static void WithDialog<T>(Action<T> answer, Action open) where T : Form
+        {
+            Answering(open, Step(answer));
+        }
+
+        /// <summary>The Data screen of category 001 with two daily indices fetched</summary>
+        private DataUserControl Fetched()
+        {
+            // the main window opens straight on the Data screen (as a category label does), so
+            // the welcome dashboard is never loaded
+            main = new FrmMain();
+            main.CommandKey = "001";
+            main.MainCommand = EnumCommand.Data;
+            main.Show();
+            Pump(300);
+            data = Assert.IsType<DataUserControl>(main.ActiveUI);
+            data.AddExpList(new[] { "001001001", "001001002" });
+            Assert.True(messages.Count == 0, string.Join("\n", messages));
+            Find<Button>(data, "btnGetData").PerformClick();
+            Pump(200);
+            return data;
+        }
+
+        private static void Ok(Form f)
+        {
+            Find<Button>(f, "btnOK").PerformClick();
+        }
+
+        private void Check(string button, bool on)
+        {
+            ((CheckButtonControl)Field(data, button)).Checked = on;
+        }
+
+        [Fact]
+        public void ChartToolsBuildTheChart()
+        {
+            Fetched();
+            var chart = (ChartControl)Field(data, "chartData");
+            Assert.Equal(2, chart.Series.Count);
+            Check("btnBar", true);
+            Assert.IsType<SideBySideBarSeriesView>(chart.Series[0].View);
+            Check("btnLine", true);
+            var diagram = Assert.IsType<XYDiagram>(chart.Diagram);
+
+            // max/min marks: two per series, anchored on the primary axes
+            Check("btnMax", true);
+            Assert.Equal(4, chart.Annotations.Count);
+            var anchor = (PaneAnchorPoint)((TextAnnotation)chart.Annotations[0]).AnchorPoint;
+            Assert.Same(diagram.AxisY, anchor.AxisYCoordinate.Axis);
+            Assert.Same(diagram.AxisX, anchor.AxisXCoordinate.Axis);
+            Check("btnMax", false);
+            Assert.Empty(chart.Annotations);
+            Check("btnZero", false);
+            Check("btnZero", true);
+            Assert.True(diagram.AxisY.WholeRange.AlwaysShowZeroLevel);
+
+            WithDialog<FrmTitleEdit>(f => { Find<Control>(f, "edtMain").Text = "钢材价格"; Ok(f); }, () => Call(data, "btnTitle_Click"));
+            Assert.Contains(chart.Titles.Cast<ChartTitle>(), t => t.Text == "钢材价格");
+
+            Call(data, "itemDTYear_ItemClick");
+            Assert.False(diagram.AxisX.DateTimeScaleOptions.AutoGrid);
+            Assert.Equal(DateTimeGridAlignment.Year, diagram.AxisX.DateTimeScaleOptions.GridAlignment);
+
+            WithDialog<FrmRangeY>(f => { Find<Control>(f, "edtMin").Text = "3900"; Find<Control>(f, "edtMax").Text = "4100"; Find<Control>(f, "edtText").Text = "区间"; Ok(f); }, () => Call(data, "itemRangeValue_ItemClick"));
+            var strip = Assert.Single(diagram.AxisY.Strips.Cast<Strip>());
+            Assert.Equal(3900m, strip.MinLimit.AxisValue);
+            WithDialog<FrmRangeX>(f => { Find<DateEdit>(f, "edtMin").DateTime = DateTime.Today.AddMonths(-2); Find<DateEdit>(f, "edtMax").DateTime = DateTime.Today.AddMonths(-1); Ok(f); }, () => Call(data, "itemRangeTime_ItemClick"));
+            Assert.Single(diagram.AxisX.Strips.Cast<Strip>());
+
+            Call(data, "itemSubAddLine_ItemClick");
+            Call(data, "itemSubDrawRect_ItemClick");
+            Call(data, "itemSubDrawCr_ItemClick");
+            Assert.Equal(new[] { ShapeKind.RoundedRectangle, ShapeKind.Rectangle, ShapeKind.Ellipse }, chart.Annotations.Cast<TextAnnotation>().Select(a => a.ShapeKind).ToArray());
+
+            // a new horizontal line stays on OK and goes on cancel
+            WithDialog<FrmAddLineY>(Ok, () => Call(data, "itemSubAddHLine_ItemClick"));
+            WithDialog<FrmAddLineX>(f => Find<Button>(f, "btnCancel").PerformClick(), () => Call(data, "itemSubAddVLine_ItemClick"));
+            Assert.Single(diagram.AxisY.ConstantLines.Cast<ConstantLine>());
+            Assert.Empty(diagram.AxisX.ConstantLines.Cast<ConstantLine>());
+
+            Call(data, "btnAddY_Click");
+            Assert.Single(diagram.SecondaryAxesY.Cast<SecondaryAxisY>());
+
+            // the chart-object window lists each kind
+            Call(data, "btnChartObj_Click");
+            Pump(200);
+            var objects = Application.OpenForms.OfType<FrmChartObject>().Single();
+            var tree = Find<DevExpress.XtraTreeList.TreeList>(objects, "treeList1");
+            Assert.Equal(new[] { "图形项", "Y轴", "绘图项", "水平线", "水平区域", "垂直区域" }, tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => n.GetValue(0)).ToArray());
+            // edit the rectangle's text there, then delete the value range
+            tree.FocusedNode = tree.Nodes[2].Nodes[1];
+            WithDialog<FrmShapeEdit>(f => { Find<Control>(f, "edtTxtText").Text = "高位"; Ok(f); }, () => Call(objects, "itemShapeEdit_ItemClick"));
+            Assert.Equal("高位", ((TextAnnotation)chart.Annotations[1]).Text);
+            tree.FocusedNode = tree.Nodes[4].Nodes[0];
+            Call(objects, "itemYRDel_ItemClick");
+            Assert.Empty(diagram.AxisY.Strips.Cast<Strip>());
+            objects.Close();
+        }
+    
+        [Fact]
+        public void DataExportsToNewWorkbook()
+        {
+            Fetched();
+            var file = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Answering(() => Call(data, "btnExport_Click"), Step<FrmExportDataImage>(Ok), FileStep(file));
+            using (var book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Equal("", sheet.Cell(1, 1).GetString());
+            }
+        }
+    }
+}
