@@ -34,15 +34,17 @@ namespace CydaRo.Tests
             DXMessage.Prompt = (text, caption, buttons, icon) => { messages.Add(text); return text.StartsWith("是否打开") ? DialogResult.Cancel : DialogResult.OK; };
             CommandManager.DataFile = Path.Combine(Path.GetTempPath(), "chart-" + Guid.NewGuid().ToString("N") + ".db");
             Assert.True(SysStatic.SysInit());
-            // the new database holds no synced parts yet (SysInit keeps what an earlier test loaded)
-            AppStatic.ExponentCatalogVersion = AppStatic.SettingVersion = AppStatic.DateSettingVersion = AppStatic.HomeChartVersion = null;
-            AppStatic.HomePriceVersion = AppStatic.NewsCatalogVersion = AppStatic.DocCatalogVersion = null;
+        }
+
+        /// <summary>Signs in through FrmLogon as a user does</summary>
+        private void SignIn(string user, string password)
+        {
             using (var logon = new FrmLogon())
             {
                 logon.Show();
                 Pump(200);
-                Find<Control>(logon, "edtUserCode").Text = "demo";
-                Find<Control>(logon, "edtPassword").Text = "demo123";
+                Find<Control>(logon, "edtUserCode").Text = user;
+                Find<Control>(logon, "edtPassword").Text = password;
                 Find<Button>(logon, "btnOK").PerformClick();
                 Assert.True(logon.IsLogon, string.Join("\n", messages));
             }
@@ -116,9 +118,10 @@ namespace CydaRo.Tests
             Answering(open, Step(answer));
         }
 
-        /// <summary>The Data screen of category 001 with two daily indices fetched</summary>
-        private DataUserControl Fetched()
+        /// <summary>The Data screen of category 001 with two daily indices fetched, after a sign-in</summary>
+        private DataUserControl Fetched(string user = "demo", string password = "demo123")
         {
+            SignIn(user, password);
             // the main window opens straight on the Data screen (as a category label does), so
             // the welcome dashboard is never loaded
             main = new FrmMain();
@@ -210,16 +213,188 @@ namespace CydaRo.Tests
             objects.Close();
         }
     
+        private void Export(params Func<Form, bool>[] steps)
+        {
+            Answering(() => Call(data, "btnExport_Click"), steps);
+        }
+
+        private static string TempFile(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ext);
+        }
+
+        /// <summary>The rows the export writes: titles in rows 2-6 (labels in A), data from row 7</summary>
+        private void AssertExported(Func<int, int, string> cell, int first)
+        {
+            var grid = (DevExpress.XtraPivotGrid.PivotGridControl)Field(data, "gridData");
+            Assert.Equal("指标名称", cell(2, first));
+            Assert.Equal("数据来源", cell(3, first));
+            Assert.Equal("螺纹钢 HRB400 20mm 上海", cell(2, first + 2));
+            Assert.Equal("元/吨", cell(5, first + 1));
+            // the newest row of the grid is the last one written
+            var last = grid.Cells.RowCount - 1;
+            var date = (DateTime)grid.Cells.GetCellInfo(0, last).GetFieldValue((DevExpress.XtraPivotGrid.PivotGridField)Field(data, "gf_ExpDate"));
+            Assert.Equal(date.ToString("yyyy-MM-dd"), cell(7 + last, first));
+            Assert.Equal(grid.Cells.GetCellInfo(1, last).DisplayText, cell(7 + last, first + 2));
+        }
+
         [Fact]
-        public void DataExportsToNewWorkbook()
+        public void DataExportsToNewFileAndNewSheetOfIt()
         {
             Fetched();
-            var file = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xlsx");
-            Answering(() => Call(data, "btnExport_Click"), Step<FrmExportDataImage>(Ok), FileStep(file));
+            var file = TempFile(".xlsx");
+            Export(Step<FrmExportDataImage>(Ok), FileStep(file));
             using (var book = new ClosedXML.Excel.XLWorkbook(file))
             {
                 var sheet = book.Worksheet(1);
-                Assert.Equal("", sheet.Cell(1, 1).GetString());
+                AssertExported((r, c) => sheet.Cell(r, c).GetString(), 1);
+                Assert.Equal("标题", sheet.Cell(1, 1).Comment.Text);
+                Assert.Equal("001001001", sheet.Cell(1, 3).Comment.Text);
+            }
+            // the same file again, with the chart, into a new sheet
+            Export(Step<FrmExportDataImage>(f => { Find<CheckEdit>(f, "edtImage").Checked = true; Find<CheckEdit>(f, "edtNewSheet").Checked = true; Ok(f); }), FileStep(file));
+            using (var book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                Assert.Equal(2, book.Worksheets.Count);
+                // as in Excel, the new sheet goes before the active one
+                var sheet = book.Worksheet(1);
+                Assert.Equal("Sheet1", book.Worksheet(2).Name);
+                AssertExported((r, c) => sheet.Cell(r, c).GetString(), 1);
+                Assert.Single(sheet.Pictures);
+            }
+        }
+
+        [Fact]
+        public void DataExportsIntoHostWorkbook()
+        {
+            Fetched();
+            var app = new Microsoft.Office.Interop.Excel.Application();
+            var first = (Microsoft.Office.Interop.Excel.Worksheet)app.Workbooks.Add().ActiveSheet;
+            ((Microsoft.Office.Interop.Excel.Range)first.Cells[1, 4]).Select();
+            AppStatic.IsInExcel = true;
+            AppStatic.ExcelApp = app;
+            try
+            {
+                // the current sheet at the selected column (D), then a new sheet of the workbook
+                Export(Step<FrmExportDataImage>(Ok));
+                AssertExported((r, c) => Convert.ToString(((Microsoft.Office.Interop.Excel.Range)first.Cells[r, c]).Value), 4);
+                Export(Step<FrmExportDataImage>(f => { Find<CheckEdit>(f, "edtXlsNewSheet").Checked = true; Ok(f); }));
+                var added = (Microsoft.Office.Interop.Excel.Worksheet)app.ActiveSheet;
+                Assert.NotSame(first, added);
+                AssertExported((r, c) => Convert.ToString(((Microsoft.Office.Interop.Excel.Range)added.Cells[r, c]).Value), 1);
+            }
+            finally
+            {
+                AppStatic.IsInExcel = false;
+                AppStatic.ExcelApp = null;
+            }
+        }
+
+        [Fact]
+        public void ImageExportsCarryTheWatermarkInEachFormat()
+        {
+            Fetched();
+            var chart = (ChartControl)Field(data, "chartData");
+            foreach (var ext in new[] { ".png", ".jpg", ".bmp" })
+            {
+                var file = TempFile(ext);
+                Export(Step<FrmExportDataImage>(f => { Find<CheckEdit>(f, "edtData").Checked = false; Find<CheckEdit>(f, "edtImage").Checked = true; Ok(f); }), FileStep(file));
+                using (var image = System.Drawing.Image.FromFile(file))
+                {
+                    Assert.Equal(chart.Size, image.Size);
+                    Assert.Equal(ext == ".png" ? System.Drawing.Imaging.ImageFormat.Png : ext == ".jpg" ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
+                }
+            }
+            // the watermark is on the pane for the export only
+            Assert.Null(((XYDiagram)chart.Diagram).DefaultPane.BackImage.Image);
+        }
+
+        [Fact]
+        public void ChartTabExportsToImageWorkbookAndClipboard()
+        {
+            Fetched();
+            var chart = (ChartControl)Field(data, "chartData");
+            var tabs = (DevExpress.XtraTab.XtraTabControl)Field(data, "tabChart");
+            tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(data, "pageChart");
+            Assert.Equal("导出图形", Find<Control>(data, "btnExport").Text);
+
+            var png = TempFile(".png");
+            Export(Step<FrmExportImage>(Ok), FileStep(png));
+            using (var image = System.Drawing.Image.FromFile(png))
+                Assert.Equal(chart.Size, image.Size);
+            Assert.Contains("是否打开导出的文件？", messages);
+
+            var xlsx = TempFile(".xlsx");
+            Export(Step<FrmExportImage>(f => { Find<CheckEdit>(f, "edtExcel").Checked = true; Ok(f); }), FileStep(xlsx));
+            using (var book = new ClosedXML.Excel.XLWorkbook(xlsx))
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Equal(chart.Series[0].Name, sheet.Cell(1, 2).GetString());
+                Assert.Single(sheet.Pictures);
+            }
+
+            Clipboard.Clear();
+            Call(data, "btnCopyClipboard_Click");
+            // (Mono's X11 clipboard gives no image back in the same process, so only its kind is read)
+            Assert.True(Clipboard.ContainsImage());
+        }
+
+        [Fact]
+        public void SpentDailyExportQuotaIsRefused()
+        {
+            // guest may export 50 rows a day (stand-in users file); the two indices have more
+            Fetched("guest", "guest123");
+            var file = TempFile(".xlsx");
+            Export(Step<FrmExportDataImage>(Ok), FileStep(file));
+            using (var book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                // the newest 50 rows only, under the titles
+                var sheet = book.Worksheet(1);
+                Assert.Equal(56, sheet.LastRowUsed().RowNumber());
+                var grid = (DevExpress.XtraPivotGrid.PivotGridControl)Field(data, "gridData");
+                var date = grid.Cells.GetCellInfo(0, grid.Cells.RowCount - 50).GetFieldValue((DevExpress.XtraPivotGrid.PivotGridField)Field(data, "gf_ExpDate"));
+                Assert.Equal(((DateTime)date).ToString("yyyy-MM-dd"), sheet.Cell(7, 1).GetString());
+            }
+            Assert.DoesNotContain("您今天已经没有导出数据的权限", messages);
+            var again = TempFile(".xlsx");
+            Export(Step<FrmExportDataImage>(Ok), FileStep(again));
+            Assert.Contains("您今天已经没有导出数据的权限", messages);
+            using (var book = new ClosedXML.Excel.XLWorkbook(again))
+            {
+                // the titles only
+                Assert.Equal("时间区间", book.Worksheet(1).Cell(6, 1).GetString());
+                Assert.Equal("", book.Worksheet(1).Cell(7, 1).GetString());
+            }
+        }
+
+        [Fact]
+        public void IndexScreenFetchesAndExportsItsReports()
+        {
+            SignIn("demo", "demo123");
+            main = new FrmMain();
+            main.CommandKey = "001011";
+            main.MainCommand = EnumCommand.Exponent;
+            main.Show();
+            Pump(300);
+            var index = Assert.IsType<ExponentUserControl>(main.ActiveUI);
+            var tree = (DevExpress.XtraTreeList.TreeList)Field(index, "treeData");
+            Assert.Equal("钢材综合价格指数", tree.Nodes[0].GetValue(0));
+            Call(index, "AddExp", new object[] { new[] { "001011001" } });
+            Call(index, "btnGetData_Click");
+            var chart = (ChartControl)Field(index, "chartData");
+            Assert.NotEmpty(chart.Series[0].Points.Cast<SeriesPoint>());
+
+            // the data as a report (ExportReport), then with the chart (ExportMPReport)
+            var file = TempFile(".xlsx");
+            Answering(() => Call(index, "btnExport_Click"), Step<FrmExportDataImage>(Ok), FileStep(file));
+            using (var book = new ClosedXML.Excel.XLWorkbook(file))
+                Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString().Contains("钢材综合价格指数"));
+            var withChart = TempFile(".xlsx");
+            Answering(() => Call(index, "btnExport_Click"), Step<FrmExportDataImage>(f => { Find<CheckEdit>(f, "edtImage").Checked = true; Ok(f); }), FileStep(withChart));
+            using (var book = new ClosedXML.Excel.XLWorkbook(withChart))
+            {
+                Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString().Contains("钢材综合价格指数"));
+                Assert.Single(book.Worksheet(1).Pictures);
             }
         }
     }

@@ -180,6 +180,9 @@ namespace CydaRo.Win.Solvenix.DataService
                 AppStatic.SN = reg.Rows[0].ToPure("SN");
             }
 
+            // 版本同样只取本库所存（新库没有版本，登录时全部同步）
+            AppStatic.ExponentCatalogVersion = AppStatic.SettingVersion = AppStatic.DateSettingVersion = AppStatic.HomeChartVersion =
+                AppStatic.HomePriceVersion = AppStatic.NewsCatalogVersion = AppStatic.DocCatalogVersion = null;
             foreach (DataRow row in package.GetTable("VerTable").Rows)
             {
                 string ver = row.IsNull("VerValue") ? null : row["VerValue"].ToString();

@@ -37,8 +37,7 @@ namespace CydaRo.Win.Solvenix.UIService
         public ExcelExp()
         {
             // IsExit controls whether Close and Dispose shut down Excel. Instances built from an
-            // existing sheet leave it false, so a running Excel is left open; those instances also
-            // get StartPosition 0.
+            // existing sheet leave it false, so a running Excel is left open.
             IsExit = true;
 
             StartPosition = 1;
@@ -46,6 +45,7 @@ namespace CydaRo.Win.Solvenix.UIService
         public ExcelExp(Worksheet sheet)
         {
             m_objSheet = sheet;
+            StartPosition = 1;
         }
         #endregion
 

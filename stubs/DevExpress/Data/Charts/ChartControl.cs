@@ -190,7 +190,8 @@ namespace DevExpress.XtraCharts
 
         public void ExportToImage(string filePath, ImageFormat format)
         {
-            using (Bitmap bmp = Render()) bmp.Save(filePath, format);
+            // through a managed stream, so a path written with '\' is mapped (MONO_IOMAP) as for other files
+            using (FileStream fs = File.Create(filePath)) ExportToImage(fs, format);
         }
 
         public void ExportToImage(Stream stream, ImageFormat format)
