@@ -210,7 +210,19 @@ namespace CydaRo.Tests
             tree.FocusedNode = tree.Nodes[4].Nodes[0];
             Call(objects, "itemYRDel_ItemClick");
             Assert.Empty(diagram.AxisY.Strips.Cast<Strip>());
+            // the first series moves to the secondary axis; deleting the axis moves it back
+            var axis = (SecondaryAxisY)diagram.SecondaryAxesY[0];
+            tree.FocusedNode = tree.Nodes[0].Nodes[0];
+            Call(objects, "item_ItemClick", null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Tag = axis }, null));
+            Assert.Same(axis, ((SplineSeriesView)chart.Series[0].View).AxisY);
+            tree.FocusedNode = tree.Nodes[1].Nodes[0];
+            Call(objects, "itemYDel_ItemClick");
+            Assert.Empty(diagram.SecondaryAxesY.Cast<SecondaryAxisY>());
+            Assert.Same(diagram.AxisY, ((SplineSeriesView)chart.Series[0].View).AxisY);
             objects.Close();
+
+            // the chart wizard opens on the chart
+            WithDialog<Form>(f => { Assert.Equal("图表设置", f.Text); f.Close(); }, () => Call(data, "btnChartSetting_Click"));
         }
     
         private void Export(params Func<Form, bool>[] steps)
