@@ -207,6 +207,9 @@ namespace CydaRo.Tests
             tree.FocusedNode = tree.Nodes[2].Nodes[1];
             WithDialog<FrmShapeEdit>(f => { Find<Control>(f, "edtTxtText").Text = "高位"; Ok(f); }, () => Call(objects, "itemShapeEdit_ItemClick"));
             Assert.Equal("高位", ((TextAnnotation)chart.Annotations[1]).Text);
+            tree.FocusedNode = tree.Nodes[2].Nodes[0];
+            WithDialog<FrmShapeLineEdit>(f => { ((SpinEdit)Field(f, "edtLength")).Value = 120; Ok(f); }, () => Call(objects, "itemShapeEdit_ItemClick"));
+            Assert.Equal(120, ((RelativePosition)((TextAnnotation)chart.Annotations[0]).ShapePosition).ConnectorLength);
             tree.FocusedNode = tree.Nodes[4].Nodes[0];
             Call(objects, "itemYRDel_ItemClick");
             Assert.Empty(diagram.AxisY.Strips.Cast<Strip>());
