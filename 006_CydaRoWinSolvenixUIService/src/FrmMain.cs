@@ -185,6 +185,8 @@ namespace CydaRo.Win.Solvenix.UIService
         {
             AppStatic.MainForm = this;
             DataConfig.LoadOption();
+            // 底部滚动条：首页滚动设置（AppStatic.HomePath）所指页面的文字
+            CydaRo.Win.Solvenix.UIService.Function.FrmSolvenixIE.LoadPageText(AppStatic.HomePath, this.rollControl1);
             this.Load += this.FrmMain_Load;
             this.titleLeftMenuControl1.CommandChanged += new CommandChangedEventHandler(this.OnLeftMenuCommandChanged);
             this.navTopMenuControl1.CommandChanged += new CommandChangedEventHandler(this.OnTopMenuCommandChanged);

@@ -43,7 +43,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
                 return false;
             }
 
-            if (edtUserCode.Text != AppStatic.Password)
+            if (edtUserCode.Text != AppStatic.UserCode)
             {
                 DXMessage.Info("用户名错误");
                 edtUserCode.Select();

@@ -45,7 +45,7 @@ namespace CydaRo.Win.Solvenix.UIService.Function
         /// <summary>
         /// 异步取回页面，去掉标记后把文字写入 box；失败时写入错误信息
         /// </summary>
-        internal static void LoadPageText(string url, TextBox box)
+        internal static void LoadPageText(string url, Control box)
         {
             if (string.IsNullOrWhiteSpace(url))
             {
@@ -53,7 +53,7 @@ namespace CydaRo.Win.Solvenix.UIService.Function
                 return;
             }
             box.Text = "正在加载……";
-            var client = new WebClient { Encoding = Encoding.UTF8 };
+            var client = new PageClient { Encoding = Encoding.UTF8 };
             client.DownloadStringCompleted += (s, e) =>
             {
                 client.Dispose();
@@ -114,6 +114,20 @@ namespace CydaRo.Win.Solvenix.UIService.Function
             this.Text = "浏览";
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+    }
+
+    /// <summary>
+    /// 页面与图片的下载：不复用连接（Mono 下复用过的连接会让随后的服务调用等待 60 秒）
+    /// </summary>
+    internal class PageClient : WebClient
+    {
+        protected override WebRequest GetWebRequest(Uri address)
+        {
+            WebRequest request = base.GetWebRequest(address);
+            HttpWebRequest http = request as HttpWebRequest;
+            if (http != null) http.KeepAlive = false;
+            return request;
         }
     }
 }

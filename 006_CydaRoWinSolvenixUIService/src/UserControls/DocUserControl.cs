@@ -48,7 +48,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             }
             DataRow dr = this.viewDoc.GetDataRow(viewDoc.FocusedRowHandle);
             if (dr == null) return;
-            String fileName = dr.IsNull("OldFileName") ? String.Empty : dr["OldFileName"].ToString();
+            String fileName = !dr.Table.Columns.Contains("OldFileName") || dr.IsNull("OldFileName") ? String.Empty : dr["OldFileName"].ToString();
 
             // The document is opened by its trimmed DocCode.
             String newFile = dr["DocCode"].ToString().Trim();
@@ -220,7 +220,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             }
             DataRow dr = this.viewDoc.GetDataRow(viewDoc.FocusedRowHandle);
             if (dr == null) return;
-            String fileName = dr.IsNull("OldFileName") ? String.Empty : dr["OldFileName"].ToString();
+            String fileName = !dr.Table.Columns.Contains("OldFileName") || dr.IsNull("OldFileName") ? String.Empty : dr["OldFileName"].ToString();
 
             String newFile = dr["DocCode"].ToString().Trim();
             SysStatic.OpenDocFile(newFile);

@@ -45,7 +45,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
         private void LoadImage(AdImageInfo ad)
         {
             if (string.IsNullOrWhiteSpace(ad.ImageUrl)) return;
-            var client = new WebClient();
+            var client = new PageClient();
             client.DownloadDataCompleted += (s, e) =>
             {
                 client.Dispose();

@@ -206,7 +206,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
         private void btnFind_Click(object sender, EventArgs e)
         {
             string tmpSortCode = this.edtNoType.Checked ? this.SelectedSortCode : null;
-            string tmpKeyword = this.edtKeyword.Text;
+            string tmpKeyword = this.edtFindText.Text;
             DataTable tmpDt = null;
             Exception tmpE = null;
             // No dates are passed here, so the date editors have no effect on this search.

@@ -347,6 +347,13 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (ribbon != null) ribbon.Visible = ribbonVisibility != RibbonVisibility.Hidden;
         }
+
+        /// <summary>The ribbon strip shows the caption, so it is repainted when the caption changes.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (ribbon != null) ribbon.Invalidate();
+        }
     }
 }
 

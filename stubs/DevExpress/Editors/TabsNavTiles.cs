@@ -459,7 +459,10 @@ namespace DevExpress.XtraEditors
                     {
                         if (el.Text.Contains("\n")) sf.FormatFlags |= StringFormatFlags.NoWrap;
                         sf.Alignment = el.TextAlignment == TileItemContentAlignment.MiddleLeft ? StringAlignment.Near : el.TextAlignment == TileItemContentAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Center;
-                        e.Graphics.SetClip(r);
+                        // a text wider than its tile is centred on the tile across the control's width, not cut at the tile's edges
+                        bool spill = e.Graphics.MeasureString(el.Text, font).Width > textRect.Width;
+                        if (spill) { int half = Math.Min(r.X + r.Width / 2, Width - r.X - r.Width / 2); textRect = new Rectangle(r.X + r.Width / 2 - half, textRect.Y, half * 2, textRect.Height); sf.Alignment = StringAlignment.Center; }
+                        e.Graphics.SetClip(spill ? new Rectangle(0, r.Y, Width, r.Height) : r);
                         e.Graphics.DrawString(el.Text, font, fb, textRect, sf);
                         e.Graphics.ResetClip();
                     }
