@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace CydaRo.Win.Solvenix.UIService.Function
@@ -53,21 +54,35 @@ namespace CydaRo.Win.Solvenix.UIService.Function
                 return;
             }
             box.Text = "正在加载……";
-            var client = new PageClient { Encoding = Encoding.UTF8 };
-            client.DownloadStringCompleted += (s, e) =>
+            Download(url, (data, ex) =>
             {
-                client.Dispose();
                 if (box.IsDisposed) return;
-                box.Text = e.Error != null ? "页面加载失败：" + e.Error.Message : HtmlToText(e.Result);
-            };
-            try
+                box.Text = ex != null ? "页面加载失败：" + ex.Message : HtmlToText(Encoding.UTF8.GetString(data));
+            });
+        }
+
+        /// <summary>
+        /// 在后台线程下载 url，完成后在调用者的线程上回调 done（数据或错误）。
+        /// Mono 的 WebClient 异步下载要等界面线程空闲才能读完，其间同步的服务调用会等 60 秒，所以不用它
+        /// </summary>
+        internal static void Download(string url, Action<byte[], Exception> done)
+        {
+            SynchronizationContext caller = SynchronizationContext.Current ?? new SynchronizationContext();
+            ThreadPool.QueueUserWorkItem(delegate
             {
-                client.DownloadStringAsync(new Uri(url, UriKind.RelativeOrAbsolute));
-            }
-            catch (Exception ex)
-            {
-                box.Text = "页面加载失败：" + ex.Message;
-            }
+                byte[] data = null;
+                Exception error = null;
+                try
+                {
+                    using (WebClient client = new WebClient())
+                        data = client.DownloadData(new Uri(url, UriKind.RelativeOrAbsolute));
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                caller.Post(x => done(data, error), null);
+            });
         }
 
         private static string HtmlToText(string html)
@@ -114,20 +129,6 @@ namespace CydaRo.Win.Solvenix.UIService.Function
             this.Text = "浏览";
             this.ResumeLayout(false);
             this.PerformLayout();
-        }
-    }
-
-    /// <summary>
-    /// 页面与图片的下载：不复用连接（Mono 下复用过的连接会让随后的服务调用等待 60 秒）
-    /// </summary>
-    internal class PageClient : WebClient
-    {
-        protected override WebRequest GetWebRequest(Uri address)
-        {
-            WebRequest request = base.GetWebRequest(address);
-            HttpWebRequest http = request as HttpWebRequest;
-            if (http != null) http.KeepAlive = false;
-            return request;
         }
     }
 }

@@ -45,14 +45,12 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
         private void LoadImage(AdImageInfo ad)
         {
             if (string.IsNullOrWhiteSpace(ad.ImageUrl)) return;
-            var client = new PageClient();
-            client.DownloadDataCompleted += (s, e) =>
+            FrmSolvenixIE.Download(ad.ImageUrl, (data, ex) =>
             {
-                client.Dispose();
-                if (IsDisposed || e.Error != null) return;
+                if (IsDisposed || ex != null) return;
                 try
                 {
-                    fImages.Add(Image.FromStream(new MemoryStream(e.Result)));
+                    fImages.Add(Image.FromStream(new MemoryStream(data)));
                     fAdList.Add(ad);
                 }
                 catch (ArgumentException)
@@ -61,15 +59,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                 }
                 if (fImages.Count == 1) ShowNext();
                 if (fImages.Count == 2) fTimer.Start();
-            };
-            try
-            {
-                client.DownloadDataAsync(new Uri(ad.ImageUrl, UriKind.RelativeOrAbsolute));
-            }
-            catch (Exception)
-            {
-                client.Dispose();
-            }
+            });
         }
 
         private void ShowNext()
