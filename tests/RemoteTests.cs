@@ -28,8 +28,6 @@ namespace CydaRo.Tests
             bool fInit;
             Exception ex;
             Assert.True(DataStore.SystemInit(out fInit, out ex), ex?.ToString());
-            AppStatic.ExponentCatalogVersion = AppStatic.SettingVersion = AppStatic.DateSettingVersion = AppStatic.HomeChartVersion = null;
-            AppStatic.HomePriceVersion = AppStatic.NewsCatalogVersion = AppStatic.DocCatalogVersion = null;
             AppStatic.UserCode = "demo";
             AppStatic.Password = "demo123";
             AppStatic.SN = Guid.NewGuid().ToString("N");

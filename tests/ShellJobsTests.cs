@@ -41,12 +41,10 @@ namespace CydaRo.Tests
         }
 
         /// <summary>
-        /// The program starts on a new local database: the versions an earlier sign-in in this process left are gone
+        /// The program starts on a new local database (SysInit loads only its versions, none)
         /// </summary>
         private static void NewStart()
         {
-            AppStatic.ExponentCatalogVersion = AppStatic.SettingVersion = AppStatic.DateSettingVersion = AppStatic.HomeChartVersion = null;
-            AppStatic.HomePriceVersion = AppStatic.NewsCatalogVersion = AppStatic.DocCatalogVersion = null;
             CommandManager.DataFile = Path.Combine(Path.GetTempPath(), "shell-" + Guid.NewGuid().ToString("N") + ".db");
             Assert.True(SysStatic.SysInit());
         }
