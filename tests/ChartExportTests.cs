@@ -155,6 +155,12 @@ namespace CydaRo.Tests
             Assert.Equal(2, chart.Series.Count);
             Check("btnBar", true);
             Assert.IsType<SideBySideBarSeriesView>(chart.Series[0].View);
+            // the pie has no XY axes, so the date grid menu is refused
+            Check("btnPie", true);
+            Assert.IsType<PieSeriesView>(chart.Series[0].View);
+            Assert.IsType<SimpleDiagram>(chart.Diagram);
+            Call(data, "btnDateType_Click");
+            Assert.Equal("当前图形不支持本操作", messages.Last());
             Check("btnLine", true);
             var diagram = Assert.IsType<XYDiagram>(chart.Diagram);
 
@@ -176,6 +182,8 @@ namespace CydaRo.Tests
             Call(data, "itemDTYear_ItemClick");
             Assert.False(diagram.AxisX.DateTimeScaleOptions.AutoGrid);
             Assert.Equal(DateTimeGridAlignment.Year, diagram.AxisX.DateTimeScaleOptions.GridAlignment);
+            Call(data, "itemDTAuto_ItemClick");
+            Assert.True(diagram.AxisX.DateTimeScaleOptions.AutoGrid);
 
             WithDialog<FrmRangeY>(f => { Find<Control>(f, "edtMin").Text = "3900"; Find<Control>(f, "edtMax").Text = "4100"; Find<Control>(f, "edtText").Text = "区间"; Ok(f); }, () => Call(data, "itemRangeValue_ItemClick"));
             var strip = Assert.Single(diagram.AxisY.Strips.Cast<Strip>());
@@ -210,7 +218,13 @@ namespace CydaRo.Tests
             tree.FocusedNode = tree.Nodes[2].Nodes[0];
             WithDialog<FrmShapeLineEdit>(f => { ((SpinEdit)Field(f, "edtLength")).Value = 120; Ok(f); }, () => Call(objects, "itemShapeEdit_ItemClick"));
             Assert.Equal(120, ((RelativePosition)((TextAnnotation)chart.Annotations[0]).ShapePosition).ConnectorLength);
+            // the horizontal line and the value range are edited there, then the range is deleted
+            tree.FocusedNode = tree.Nodes[3].Nodes[0];
+            WithDialog<FrmAddLineY>(f => { ((SpinEdit)Field(f, "edtValue")).Value = 4000; Ok(f); }, () => Call(objects, "itemYLEdit_ItemClick"));
+            Assert.Equal(4000m, Convert.ToDecimal(((ConstantLine)diagram.AxisY.ConstantLines[0]).AxisValue));
             tree.FocusedNode = tree.Nodes[4].Nodes[0];
+            WithDialog<FrmRangeY>(f => { Assert.Equal("3900", Find<Control>(f, "edtMin").Text); Find<Control>(f, "edtMax").Text = "4200"; Ok(f); }, () => Call(objects, "itemYREdit_ItemClick"));
+            Assert.Equal(4200m, Convert.ToDecimal(strip.MaxLimit.AxisValue));
             Call(objects, "itemYRDel_ItemClick");
             Assert.Empty(diagram.AxisY.Strips.Cast<Strip>());
             // the first series moves to the secondary axis; deleting the axis moves it back

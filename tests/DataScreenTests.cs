@@ -320,6 +320,7 @@ namespace CydaRo.Tests
                 // a double-click with the Data screen set: the top menu moves to the index's category
                 Call(f, "viewExp_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal("001", main.CommandKey);
+                Assert.Equal("001001001", (string)Field<DevExpress.XtraTreeList.TreeList>(uc, "treeData").Selection.Single().Tag);
                 Click(Find<Control>(f, "btnAdd"));
             });
             Find<Control>(uc, "edtFindText").Text = "螺纹钢";

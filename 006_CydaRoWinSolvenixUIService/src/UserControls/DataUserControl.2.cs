@@ -502,7 +502,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             treeData.OptionsSelection.MultiSelect = true;
         }
 
-        //根据树属性取值然后判定节点定位
+        //根据树属性取值然后判定节点定位：txt 是指数编码，逐级展开编码是其前缀的节点
         internal void FocusTreeNode(string txt)
         {
             treeData.CollapseAll();
@@ -510,13 +510,13 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             if (string.IsNullOrWhiteSpace(text)) return;
             treeData.OptionsSelection.MultiSelect = false;
             //查询第一节点
-            TreeListNode node = dic.Values.Where(m => m.GetValue(treeData.Columns[0]).Equals(text)).FirstOrDefault();
+            TreeListNode node = dic.Values.Where(m => text.StartsWith((string)m.Tag)).FirstOrDefault();
 
             while (node != null)
             {
                 node.Expanded = true;
                 node.Selected = true;
-                node = node.Nodes.Where(m => m.GetValue(treeData.Columns[0]).Equals(text)).FirstOrDefault();
+                node = node.Nodes.Where(m => text.StartsWith((string)m.Tag)).FirstOrDefault();
             }
             treeData.OptionsSelection.MultiSelect = true;
         }
