@@ -6,9 +6,26 @@ using CydaRo.Win.Solvenix.DataService.DocSvc;
 using CydaRo.Win.Solvenix.DataService.NewsSvc;
 using CydaRo.Win.Solvenix.DataService.DataSvc;
 using System.Net.NetworkInformation;
+using System.Threading;
 
 namespace CydaRo.Win.Solvenix.DataService.Helper {
     public class RemoteHelper {
+
+        /// <summary>
+        /// Makes one service call with no SynchronizationContext on the calling thread. Mono's
+        /// HttpWebRequest awaits the reply without ConfigureAwait(false), so on the UI thread its
+        /// continuation is posted to the UI message loop, which this blocking call keeps from
+        /// running: the call then waits out its 60 s timeout although the server has answered.
+        /// </summary>
+        private static T Call<T>(Func<T> call) {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return call();
+            } finally {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
 
         /// <summary>
         /// Sends one ICMP echo with the default timeout and treats any failure to send, such as no
@@ -37,7 +54,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             DataCenterAuthServiceClient client = new DataCenterAuthServiceClient();
             string result = null;
             try {
-                result = client.update(SecretHelper.GetAuthToken());
+                result = Call(() => client.update(SecretHelper.GetAuthToken()));
             } catch (Exception e) {
                 ex = e;
                 // A failed call returns here, so the reply check below never runs on a null
@@ -70,7 +87,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             DataCenterAuthServiceClient client = new DataCenterAuthServiceClient();
             string result = null;
             try {
-                result = client.unInstall(SecretHelper.GetAuthToken());
+                result = Call(() => client.unInstall(SecretHelper.GetAuthToken()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -99,7 +116,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterAuthServiceClient client = new DataCenterAuthServiceClient();
             try {
-                xml = client.login(SecretHelper.GetAuthAuthor());
+                xml = Call(() => client.login(SecretHelper.GetAuthAuthor()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -128,7 +145,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             string result = null;
             DataCenterAuthServiceClient client = new DataCenterAuthServiceClient();
             try {
-                result = client.updatePassword(newPwd, SecretHelper.GetAuthAuthor());
+                result = Call(() => client.updatePassword(newPwd, SecretHelper.GetAuthAuthor()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -158,7 +175,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterConfigurationServiceClient client = new DataCenterConfigurationServiceClient();
             try {
-                xml = client.getHomepageChart(SecretHelper.GetConfigAuthor());
+                xml = Call(() => client.getHomepageChart(SecretHelper.GetConfigAuthor()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -183,7 +200,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterConfigurationServiceClient client = new DataCenterConfigurationServiceClient();
             try {
-                xml = client.getHomepagePrice(SecretHelper.GetConfigAuthor());
+                xml = Call(() => client.getHomepagePrice(SecretHelper.GetConfigAuthor()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -207,7 +224,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterConfigurationServiceClient client = new DataCenterConfigurationServiceClient();
             try {
-                xml = client.getSetDate(SecretHelper.GetConfigAuthor());
+                xml = Call(() => client.getSetDate(SecretHelper.GetConfigAuthor()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -231,7 +248,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterConfigurationServiceClient client = new DataCenterConfigurationServiceClient();
             try {
-                xml = client.getSettings(SecretHelper.GetConfigAuthor());
+                xml = Call(() => client.getSettings(SecretHelper.GetConfigAuthor()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -256,7 +273,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterConfigurationServiceClient client = new DataCenterConfigurationServiceClient();
             try {
-                xml = client.getVersions(SecretHelper.GetConfigAuthor());
+                xml = Call(() => client.getVersions(SecretHelper.GetConfigAuthor()));
             } catch (Exception e) {
                 ex = e;
             } finally {
@@ -285,7 +302,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMDocServiceClient client = new DataCenterMTOMDocServiceClient();
             try {
-                data = client.getDoc(SecretHelper.GetDocAuthor());
+                data = Call(() => client.getDoc(SecretHelper.GetDocAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -308,7 +325,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMDocServiceClient client = new DataCenterMTOMDocServiceClient();
             try {
-                result = client.completeGetDoc(SecretHelper.GetDocAuthor());
+                result = Call(() => client.completeGetDoc(SecretHelper.GetDocAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -332,7 +349,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMDocServiceClient client = new DataCenterMTOMDocServiceClient();
             try {
-                xml = client.getDocCatalog(SecretHelper.GetDocAuthor());
+                xml = Call(() => client.getDocCatalog(SecretHelper.GetDocAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -363,7 +380,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMNewsServiceClient client = new DataCenterMTOMNewsServiceClient();
             try {
-                data = client.getNews(SecretHelper.GetNewsAuthor());
+                data = Call(() => client.getNews(SecretHelper.GetNewsAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -384,7 +401,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMNewsServiceClient client = new DataCenterMTOMNewsServiceClient();
             try {
-                result = client.completeGetNews(SecretHelper.GetNewsAuthor());
+                result = Call(() => client.completeGetNews(SecretHelper.GetNewsAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -406,7 +423,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMNewsServiceClient client = new DataCenterMTOMNewsServiceClient();
             try {
-                xml = client.getNewsCatalog(SecretHelper.GetNewsAuthor());
+                xml = Call(() => client.getNewsCatalog(SecretHelper.GetNewsAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -431,7 +448,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMNewsServiceClient client = new DataCenterMTOMNewsServiceClient();
             try {
-                data = client.getNewsByCode(SecretHelper.GetNewsAuthor(), code);
+                data = Call(() => client.getNewsByCode(SecretHelper.GetNewsAuthor(), code));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -453,7 +470,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMNewsServiceClient client = new DataCenterMTOMNewsServiceClient();
             try {
-                result = client.updateNewsStatus(optionId, isOk, SecretHelper.GetNewsAuthor());
+                result = Call(() => client.updateNewsStatus(optionId, isOk, SecretHelper.GetNewsAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -477,7 +494,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMNewsServiceClient client = new DataCenterMTOMNewsServiceClient();
             try {
-                data = client.getOldNewsByCode(SecretHelper.GetNewsAuthor(), code);
+                data = Call(() => client.getOldNewsByCode(SecretHelper.GetNewsAuthor(), code));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -498,7 +515,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMNewsServiceClient client = new DataCenterMTOMNewsServiceClient();
             try {
-                result = client.updateOldNewsStatus(optionId, isOk, SecretHelper.GetNewsAuthor());
+                result = Call(() => client.updateOldNewsStatus(optionId, isOk, SecretHelper.GetNewsAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -525,7 +542,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                data = client.getUpdateCatalogs(SecretHelper.GetDataAuthor());
+                data = Call(() => client.getUpdateCatalogs(SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -553,7 +570,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                xml = client.completeUpdateCatalogs(SecretHelper.GetDataAuthor());
+                xml = Call(() => client.completeUpdateCatalogs(SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -580,7 +597,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                return client.updateCatalog(key);
+                return Call(() => client.updateCatalog(key));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -602,7 +619,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                data = client.getUpdateCatalogs(SecretHelper.GetDataAuthor());
+                data = Call(() => client.getUpdateCatalogs(SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -630,7 +647,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             try {
                 // Same operation as DataFinishGetCatalog, but only "success" passes here, not
                 // "sucess".
-                xml = client.completeUpdateCatalogs(SecretHelper.GetDataAuthor());
+                xml = Call(() => client.completeUpdateCatalogs(SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -657,7 +674,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                data = client.getDataSet(resourceId, SecretHelper.GetDataAuthor());
+                data = Call(() => client.getDataSet(resourceId, SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -683,7 +700,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                result = client.updateDataSetStatus(userOptionId, isOk, SecretHelper.GetDataAuthor());
+                result = Call(() => client.updateDataSetStatus(userOptionId, isOk, SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -715,7 +732,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                xml = client.updateBatchDataSetStatus(userOptionIds,isOk, SecretHelper.GetDataAuthor());
+                xml = Call(() => client.updateBatchDataSetStatus(userOptionIds,isOk, SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -740,7 +757,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                xml = client.getCatalogVerson(SecretHelper.GetDataAuthor());
+                xml = Call(() => client.getCatalogVerson(SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
@@ -769,7 +786,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper {
             ex = null;
             DataCenterMTOMServiceClient client = new DataCenterMTOMServiceClient();
             try {
-                data = client.getCatalogs(SecretHelper.GetDataAuthor());
+                data = Call(() => client.getCatalogs(SecretHelper.GetDataAuthor()));
             } catch (Exception e) {
                 ex = e;
                 return false;
