@@ -18,24 +18,14 @@ for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; 
 
 RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 OUT=tests/bin/Debug
+rm -f "$OUT/results.xml"
 xvfb-run -a mono "$RUNNER" "$OUT/CydaRo.Tests.dll" -parallel none -noshadow -xml "$OUT/results.xml" | tee "$OUT/results.log"
 rc=${PIPESTATUS[0]}
-# Mono's WCF client now and then waits out its 60 s timeout on a call to the stand-in (see README):
-# a test that failed is run once more on its own, and its second result counts.
-FAILED=$(python3 -c "import sys,xml.etree.ElementTree as E; print(' '.join('-method '+t.get('name').split('(')[0] for t in E.parse(sys.argv[1]).iter('test') if t.get('result')=='Fail'))" "$OUT/results.xml" 2>/dev/null)
-if [ "$rc" != 0 ] && [ -n "$FAILED" ]; then
-    echo "running again: $FAILED"
-    xvfb-run -a mono "$RUNNER" "$OUT/CydaRo.Tests.dll" $FAILED -parallel none -noshadow -xml "$OUT/rerun.xml" | tee -a "$OUT/results.log"
-    rc=${PIPESTATUS[0]}
-fi
-python3 - "$OUT/results.xml" "$OUT/rerun.xml" "$rc" <<'PY'
-import sys, os, xml.etree.ElementTree as ET
+python3 - "$OUT/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
 try:
     a = ET.parse(sys.argv[1]).getroot().find('assembly')
     passed, failed = int(a.get('passed')), int(a.get('failed')) + int(a.get('errors', 0))
-    if sys.argv[3] == '0' and failed and os.path.exists(sys.argv[2]):
-        r = ET.parse(sys.argv[2]).getroot().find('assembly')
-        passed, failed = passed + int(r.get('passed')), int(r.get('failed')) + int(r.get('errors', 0))
     print(f"{passed} passed, {failed} failed")
 except Exception as e:
     print("0 passed, 1 failed")
