@@ -177,6 +177,9 @@ namespace DevExpress.XtraCharts
                     if (w + sizes[i].Width > r.Width && rows[rows.Count - 1].Count > 0) { rows.Add(new List<int>()); w = 0; }
                     rows[rows.Count - 1].Add(i); w += sizes[i].Width + gap;
                 }
+                // items that do not fit in half the chart are left out, so the diagram keeps its room
+                int fit = Math.Max(1, (int)(r.Height / 2 / (box + 4)));
+                if (rows.Count > fit) rows.RemoveRange(fit, rows.Count - fit);
                 float h = rows.Count * (box + 4);
                 float y = lg.AlignmentVertical == LegendAlignmentVertical.BottomOutside ? r.Bottom - h : r.Y;
                 area = new RectangleF(r.X, y, r.Width, h);
