@@ -16,10 +16,13 @@ SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.2; done
 
-RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# the runner runs beside the tests with their config and no AppDomain of its own: Mono can hang
+# unloading one (a timer thread aborted mid-sort, then xunit's Environment.Exit deadlocks)
 OUT=tests/bin/Debug
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/{xunit.console.exe,xunit.runner.*.dll} "$OUT/"
+cp "$OUT/CydaRo.Tests.dll.config" "$OUT/xunit.console.exe.config"
 rm -f "$OUT/results.xml"
-xvfb-run -a mono "$RUNNER" "$OUT/CydaRo.Tests.dll" -parallel none -noshadow -xml "$OUT/results.xml" | tee "$OUT/results.log"
+xvfb-run -a mono "$OUT/xunit.console.exe" "$OUT/CydaRo.Tests.dll" -noappdomain -parallel none -noshadow -xml "$OUT/results.xml" | tee "$OUT/results.log"
 rc=${PIPESTATUS[0]}
 python3 - "$OUT/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
