@@ -145,31 +145,37 @@ namespace CydaRo.Tests
         [Fact]
         public void RefreshWritesNewestValuesUnderTheExportedRows()
         {
-            var main = OpenCategory(r => r.铁矿石);
+            var main = OpenCategory(r => r.钢铁行业);
             var data = (DataUserControl)main.ActiveUI;
-            data.AddExpList(new[] { "001005001" });
+            data.AddExpList(new[] { "001001001", "001001002" });
             Assert.True(messages.Count == 0, string.Join("\n", messages));
             Find<Button>(data, "btnGetData").PerformClick();
             Pump(300);
-            // the Data screen's export into the active sheet at column A (007 ExcelHelper)
+            // the Data screen's export into the active sheet at column A (007 ExcelHelper), with the
+            // export dialog's default titles (时间区间 last, blank after a first fetch)
             var sheet = (Excel.Worksheet)excel.ActiveSheet;
             ExcelHelper.Export(Field<DevExpress.XtraGrid.GridControl>(data, "gridExp").DataSource as List<ExpEntity>,
-                new List<string> { "指标名称", "来源", "频率", "单位" }, 1, sheet, Field<PivotGridControl>(data, "gridData"),
+                new List<string> { "指标名称", "频率", "单位", "时间区间", "来源" }, 1, sheet, Field<PivotGridControl>(data, "gridData"),
                 Field<PivotGridField>(data, "gf_ExpDate"), Field<PivotGridField>(data, "gf_ExpName"), null);
-            var last = 6;
+            Assert.Equal("时间区间", Text(sheet, 6, 1));
+            var last = 7;
             while (Text(sheet, last + 1, 1) != "")
                 last++;
-            Assert.True(last > 8, "exported rows: " + last);
-            var newest = new[] { Text(sheet, last - 1, 1), Text(sheet, last - 1, 2), Text(sheet, last, 1), Text(sheet, last, 2) };
+            Assert.True(last > 9, "exported rows: " + last);
+            Func<string[]> newestRows = () => new[] { last - 1, last }.SelectMany(row => new[] { 1, 2, 3 }.Select(column => Text(sheet, row, column))).ToArray();
+            var newest = newestRows();
             // a sheet exported two periods ago: its two newest rows are not there yet
-            sheet.Cells[last - 1, 1] = sheet.Cells[last - 1, 2] = sheet.Cells[last, 1] = sheet.Cells[last, 2] = null;
+            foreach (var column in new[] { 1, 2, 3 })
+                sheet.Cells[last - 1, column] = sheet.Cells[last, column] = null;
 
             ribbon.刷新数据.PerformClick();
-            var now = new[] { Text(sheet, last - 1, 1), Text(sheet, last - 1, 2), Text(sheet, last, 1), Text(sheet, last, 2) };
-            Assert.Equal(newest[0], now[0]);
-            Assert.Equal(newest[2], now[2]);
-            Assert.Equal(decimal.Parse(newest[1]), decimal.Parse(now[1]));
-            Assert.Equal(decimal.Parse(newest[3]), decimal.Parse(now[3]));
+            // both index columns are rewritten
+            var now = newestRows();
+            for (var k = 0; k < newest.Length; k++)
+                if (k % 3 == 0)
+                    Assert.Equal(newest[k], now[k]);
+                else
+                    Assert.Equal(decimal.Parse(newest[k]), decimal.Parse(now[k]));
             Assert.Equal("", Text(sheet, last + 1, 1));
             Assert.Empty(messages);
         }

@@ -235,9 +235,8 @@ namespace CydaRo.Win.Solvenix.ExcelAddIn
                 if (!string.IsNullOrWhiteSpace(item) && !data.ContainsKey(item))
                     data.Add(item, position + column);
                 column++;
-                // The first probe reads row 2, but later probes read the row just above the
-                // date-marker row (i - 1). These agree only when the marker sits on row 3.
-                codes = ((sheet.Cells[i - 1, position + column] as Excel.Range).Text as string).ToString();
+                // Every column is probed on row 2, the first title row under the codes.
+                codes = ((sheet.Cells[2, position + column] as Excel.Range).Text as string).ToString();
             }
             if (data.Count == 0) return;
             // The date is sent to the service as yyyy-MM-dd. For example, a cell showing 2015/3/1
