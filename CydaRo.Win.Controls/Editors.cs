@@ -19,7 +19,7 @@ namespace CydaRo.Win.Controls
 
     /// <summary>
     /// The caption of an editor: Text + Postfix in LabelColor, drawn in the editor's parent beside it
-    /// (left: right-aligned before it; right: after it; top: above it centred; top-left: above it).
+    /// (left and right: before it, ending against it; top: above it centred; top-left: above it).
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class LabelTextInfo
@@ -67,7 +67,6 @@ namespace CydaRo.Win.Controls
             Rectangle r = owner.Bounds;
             switch (position)
             {
-                case EnumLabelPosition.Right: label.Location = new Point(r.Right + 2, r.Top + (r.Height - s.Height) / 2); break;
                 case EnumLabelPosition.Top: label.Location = new Point(r.Left + (r.Width - s.Width) / 2, r.Top - s.Height - 2); break;
                 case EnumLabelPosition.TopLeft: label.Location = new Point(r.Left, r.Top - s.Height - 2); break;
                 default: label.Location = new Point(r.Left - s.Width - 2, r.Top + (r.Height - s.Height) / 2); break;

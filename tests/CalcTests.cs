@@ -109,16 +109,16 @@ namespace CydaRo.Tests
         [Fact]
         public void Year_on_year_growth_and_difference_to_the_month_before()
         {
-            ExpEntity month = Series("C003", "月", "2019-01-31", 100, "2019-02-28", 50, "2020-01-31", 110, "2020-02-29", 40);
+            ExpEntity month = Series("C003", "月", "2019-01-31", 100, "2019-02-28", 50, "2019-12-31", 105, "2020-01-31", 110, "2020-02-29", 40);
             ExpEntity yoy = month.Copy();
             yoy.ChangeOption = new ExpChangeOption() { ChangeMode = ExpChangeOption.EnumChangeMode.U, ChangeType = ExpChangeOption.EnumChangeType.Month };
             Assert.Equal("2020-01-31=10 2020-02-29=-20", Text(yoy));
 
             // FrmChangeCompute: "1" = 数据变化 (difference), 环比 = Year with QoQPeriod months back;
-            // a month-end compares with the month-end before it (Feb 29 with Jan 31)
+            // a month-end compares with the month-end before it (Feb 29 with Jan 31, Jan 31 with Dec 31)
             ExpEntity qoq = month.Copy();
             qoq.ChangeOption = new ExpChangeOption() { ChangeMode = (ExpChangeOption.EnumChangeMode)1, ChangeType = ExpChangeOption.EnumChangeType.Year, QoQPeriod = 1 };
-            Assert.Equal("2019-02-28=-50 2020-02-29=-70", Text(qoq));
+            Assert.Equal("2019-02-28=-50 2020-01-31=5 2020-02-29=-70", Text(qoq));
         }
 
         [Fact]

@@ -118,8 +118,8 @@ namespace CydaRo.Tests
             Answering(open, Step(answer));
         }
 
-        /// <summary>The Data screen of category 001 with two daily indices fetched, after a sign-in</summary>
-        private DataUserControl Fetched(string user = "demo", string password = "demo123")
+        /// <summary>The Data screen of category 001 with two daily indices (or the given ones) fetched, after a sign-in</summary>
+        private DataUserControl Fetched(string user = "demo", string password = "demo123", params string[] codes)
         {
             SignIn(user, password);
             // the main window opens straight on the Data screen (as a category label does), so
@@ -130,7 +130,7 @@ namespace CydaRo.Tests
             main.Show();
             Pump(300);
             data = Assert.IsType<DataUserControl>(main.ActiveUI);
-            data.AddExpList(new[] { "001001001", "001001002" });
+            data.AddExpList(codes.Length > 0 ? codes : new[] { "001001001", "001001002" });
             Assert.True(messages.Count == 0, string.Join("\n", messages));
             Find<Button>(data, "btnGetData").PerformClick();
             Pump(200);
@@ -397,15 +397,38 @@ namespace CydaRo.Tests
         }
 
         [Fact]
+        public void ExportShorterThanTheDailyQuotaWritesEveryRowAndCountsThose()
+        {
+            // guest sees 36 months of the monthly index, fewer rows than its daily quota of 50
+            Fetched("guest", "guest123", "001015001");
+            var grid = (DevExpress.XtraPivotGrid.PivotGridControl)Field(data, "gridData");
+            var rows = grid.Cells.RowCount;
+            Assert.InRange(rows, 2, 49);
+            var file = TempFile(".xlsx");
+            Export(Step<FrmExportDataImage>(Ok), FileStep(file));
+            using (var book = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                var sheet = book.Worksheet(1);
+                Assert.Equal(6 + rows, sheet.LastRowUsed().RowNumber());
+                var date = grid.Cells.GetCellInfo(0, 0).GetFieldValue((DevExpress.XtraPivotGrid.PivotGridField)Field(data, "gf_ExpDate"));
+                Assert.Equal(((DateTime)date).ToString("yyyy-MM-dd"), sheet.Cell(7, 1).GetString());
+            }
+            Assert.Equal(50 - rows, CydaRo.Win.Solvenix.DataService.DataInfoStore.GetExportCount());
+        }
+
+        [Fact]
         public void IndexScreenFetchesAndExportsItsReports()
         {
             SignIn("demo", "demo123");
             main = new FrmMain();
-            main.CommandKey = "001011";
-            main.MainCommand = EnumCommand.Exponent;
             main.Show();
+            // the top menu's 指数 label opens the index screen
+            var label = main.TopMenu.Controls.OfType<CydaRo.Win.Controls.LabelControl>().Single(l => l.Text == "指数");
+            Call(main.TopMenu, "Button_Click", label, EventArgs.Empty);
             Pump(300);
             var index = Assert.IsType<ExponentUserControl>(main.ActiveUI);
+            Assert.Equal(System.Drawing.Color.Red, label.ForeColor);
+            Assert.EndsWith("【指数】", main.Text);
             var tree = (DevExpress.XtraTreeList.TreeList)Field(index, "treeData");
             Assert.Equal("钢材综合价格指数", tree.Nodes[0].GetValue(0));
             Call(index, "AddExp", new object[] { new[] { "001011001" } });

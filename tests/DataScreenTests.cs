@@ -405,7 +405,7 @@ namespace CydaRo.Tests
             Assert.Equal(ExpDateOption.EnumOption.Section, DataConfig.DateOption.Option);
             Assert.Equal(new DateTime(2024, 6, 30), DataConfig.DateOption.EndDate.Date);
 
-            // 全部 again; observations: the first 3 values
+            // 全部 again; observations: the last (newest) 3 values
             Answer<FrmCalendarSetting>(f =>
             {
                 Find<CheckEdit>(f, "edtObs").Checked = true;
@@ -414,7 +414,8 @@ namespace CydaRo.Tests
                 OK(f);
             });
             Click(Field<Control>(uc, "btnDateOption"));
-            Assert.Equal(3, Pivot(uc).Count);
+            var ends = MonthEnds(DateTime.MinValue);
+            Assert.Equal(ends.Skip(ends.Count - 3), Pivot(uc).Keys.OrderBy(d => d));
         }
 
         [Fact]
@@ -446,6 +447,14 @@ namespace CydaRo.Tests
             Focus(uc, 0);
             Answer<FrmRateSetting>(f =>
             {
+                // each caption stands left of its editor, ending against it, inside the form
+                foreach (var name in new[] { "edtExpName", "textEdit1", "edtRateName" })
+                {
+                    var edit = Find<Control>(f, name);
+                    var label = ((LabelTextInfo)edit.GetType().GetProperty("LabelText").GetValue(edit)).Label;
+                    Assert.InRange(edit.Left - label.Right, 0, 4);
+                    Assert.InRange(label.Left, 0, edit.Left);
+                }
                 Find<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "edtRateName").EditValue = "5";
                 Find<DevExpress.XtraEditors.ImageComboBoxEdit>(f, "edtDownRate").EditValue = "1";
                 OK(f);

@@ -183,7 +183,7 @@ namespace CydaRo.Tests
                     Click(label);
                     Pump(50);
                     string tag = label.Tag.ToString();
-                    Type screen = tag == "News" ? typeof(NewsUserControl) : tag == "Doc" ? typeof(DocUserControl) : typeof(DataUserControl);
+                    Type screen = tag == "News" ? typeof(NewsUserControl) : tag == "Doc" ? typeof(DocUserControl) : tag == "Exponent" ? typeof(ExponentUserControl) : typeof(DataUserControl);
                     Assert.IsType(screen, main.ActiveUI);
                     Assert.EndsWith("【" + label.Text + "】", main.Text);
                     Assert.False(Find<TileLeftMenuControl>(main, "titleLeftMenuControl1").Visible);
@@ -297,6 +297,11 @@ namespace CydaRo.Tests
                 Pump(70000, () => page.Text.Contains("资金面"));
                 Assert.Contains("公开市场操作平稳，资金面宽松。", page.Text);
                 ie.Close();
+                // so does its 查看 button
+                var button = grid.Columns.OfType<DataGridViewButtonColumn>().Single();
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(button.Index, 0) });
+                Assert.EndsWith("/news/203.html", Application.OpenForms.OfType<FrmSolvenixIE>().Single().Url);
+                Application.OpenForms.OfType<FrmSolvenixIE>().Single().Close();
 
                 // 下载历史 on a leaf brings its older news (beyond the newest 3) into the local database
                 tree.FocusedNode = tree.FindNodeByKeyID("001001");
@@ -369,12 +374,17 @@ namespace CydaRo.Tests
             }
             try
             {
+                // the session's next call is authorized with the new password
+                string xml;
+                Exception ex;
+                Assert.True(CydaRo.Win.Solvenix.DataService.Helper.RemoteHelper.ConfigGetVersion(out xml, out ex), ex?.Message);
                 Assert.False(SignIn("demo123"));
                 Assert.True(SignIn("demo456"));
             }
             finally
             {
                 // the stand-in keeps the change: put the old password back for the other tests
+                // (also when a step above failed and left the session at the old one)
                 AppStatic.Password = "demo456";
                 using (var dlg = new FrmChangePassword())
                 {

@@ -347,11 +347,13 @@ namespace CydaRo.Win.Solvenix.UIService
                 exportCount = rowCount;
             }
             // The quota keeps only the newest rows. With 100 grid rows and a quota of 30, startRow
-            // is 70, so rows 70 to 99 are written. A negative quota makes startRow equal rowCount,
-            // so no rows are written.
+            // is 70, so rows 70 to 99 are written; a quota above the row count writes every row and
+            // counts only those. A negative quota makes startRow equal rowCount, so no rows are
+            // written.
             int startRow = 0;
             if (exportCount > 0)
             {
+                exportCount = Math.Min(exportCount, rowCount);
                 startRow = rowCount - exportCount;
             }
             else

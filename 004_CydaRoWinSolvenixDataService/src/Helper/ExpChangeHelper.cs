@@ -26,7 +26,8 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             }
             else
             {
-                if (option.IsYear && option.YearType == ExpChangeOption.EnumYearType.InterYear)// 365/360
+                bool cut = option.IsYear && option.YearType == ExpChangeOption.EnumYearType.InterYear;
+                if (cut)// 365/360
                 {
                     // This rescales the caller's ExpData objects in place, so the source items
                     // keep the new values after the call.
@@ -54,10 +55,11 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                         ExpData exdata = null;
                         for (int i = 0; i < q.Count; i++)
                         {
-                            // Looks up the date QoQPeriod months back, mapped through GetLastDate.
-                            // For example, 31 Mar with a period of 3 gives 31 Dec of the prior
-                            // year, which becomes 26 Dec in a 365-day year.
-                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod)));
+                            // Looks up the date QoQPeriod months back, mapped through GetLastDate
+                            // when the series was cut at day 360. For example, 31 Mar with a period
+                            // of 3 gives 31 Dec of the prior year, which then becomes 26 Dec in a
+                            // 365-day year.
+                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod), cut));
                             // A missing or zero base skips the date rather than dividing by zero,
                             // so the output can have fewer rows than the input.
                             if (exdata != null && exdata.Value != Convert.ToDecimal(0))
@@ -101,7 +103,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                         ExpData exdata = null;
                         for (int i = 0; i < q.Count; i++)
                         {
-                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod)));
+                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod), cut));
                             if (exdata != null && exdata.Value != Convert.ToDecimal(0))
                                 dtemp.Add(new ExpData()
                                 {
@@ -140,7 +142,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                         ExpData exdata = null;
                         for (int i = 0; i < q.Count; i++)
                         {
-                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod)));
+                            exdata = q.Find(x => x.ExpDate == GetLastDate(MonthsBack(q[i].ExpDate, option.QoQPeriod), cut));
                             // A plain difference needs no zero check, so only a missing base skips
                             // the date.
                             if (exdata != null)
@@ -195,12 +197,12 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             return d;
         }
 
-        private static DateTime GetLastDate(DateTime dt)
+        private static DateTime GetLastDate(DateTime dt, bool cut)
         {
-            // Maps a date past day 360 back by the year's days beyond 360, so it can match a
-            // series cut at day 360. For example, 31 Dec in a 365-day year is day 365, moves back
+            // When the series was cut at day 360, maps a date past day 360 back by the year's days
+            // beyond 360, so it can match the series. For example, 31 Dec in a 365-day year is day 365, moves back
             // 5 days, and lands on day 360 (26 Dec). In a leap year it moves back 6.
-            if (dt.DayOfYear > 360)
+            if (cut && dt.DayOfYear > 360)
             {
                 int YearActualDays = new DateTime(dt.Year, 12, 31).DayOfYear - 360;
                 dt = dt.AddDays(-1 * YearActualDays);

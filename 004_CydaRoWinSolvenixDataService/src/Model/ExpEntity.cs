@@ -274,11 +274,11 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
             Exception ex;
             if (IsBaseExp) {
                 if (ExpDataStore.GetExpData(Key, out list, out ex)) {
-                    // In observation mode only the first ObsValue entries are kept, in store
-                    // order. Otherwise entries are kept whose date falls in the configured range,
-                    // ends included.
+                    // In observation mode only the last ObsValue entries, the newest, are kept, in
+                    // store (date) order. Otherwise entries are kept whose date falls in the
+                    // configured range, ends included.
                     if (DataConfig.DateOption.Option == ExpDateOption.EnumOption.Obs && DataConfig.DateOption.ObsName.Contains("观察")) {
-                        fDataList.AddRange(list.Take(DataConfig.DateOption.ObsValue));
+                        fDataList.AddRange(list.Skip(list.Count - DataConfig.DateOption.ObsValue));
                     } else {
                         fDataList.AddRange(list.Where(x => {
                             return x.ExpDate >= DataConfig.DateOption.StartDate && x.ExpDate <= DataConfig.DateOption.EndDate;

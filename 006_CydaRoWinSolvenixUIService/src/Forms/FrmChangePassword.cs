@@ -67,7 +67,8 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
                 DXMessage.Info("更改密码失败，请联系示例平台客服");
                 return false;
             }
-
+            // The session's later calls carry the new password in their authorization.
+            AppStatic.Password = edtNewPwd.Text;
             return true;
         }
 

@@ -170,7 +170,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             this.labelControl8.Padding = new System.Windows.Forms.Padding(6);
             this.labelControl8.Size = new System.Drawing.Size(44, 34);
             this.labelControl8.TabIndex = 8;
-            this.labelControl8.Tag = "001011";
+            this.labelControl8.Tag = "Exponent";
             this.labelControl8.Text = "指数";
             // 
             // labelControl9

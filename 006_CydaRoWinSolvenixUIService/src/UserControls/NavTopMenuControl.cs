@@ -87,6 +87,12 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                 OnCommandChanged(new CommandChangedEventArgs(EnumCommand.Doc));
                 (this.FindForm() as FrmMain).Caption = btn.Text;
             }
+            else if (strCommand == "Exponent")
+            {
+                btn.ForeColor = Color.Red;
+                OnCommandChanged(new CommandChangedEventArgs(EnumCommand.Exponent));
+                (this.FindForm() as FrmMain).Caption = btn.Text;
+            }
             else if (strCommand == "ChangePassword")
             {
                 FrmChangePassword frmChangePassword = new FrmChangePassword();
@@ -137,7 +143,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
         }
 
         /// <summary>
-        /// Tile counterpart of Button_Click: same tag mapping plus "Exponent", without highlighting
+        /// Tile counterpart of Button_Click: same tag mapping, without highlighting
         /// or caption changes; ignored while IsLock is set.
         /// </summary>
         private void OnSelectedItemChanged(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
