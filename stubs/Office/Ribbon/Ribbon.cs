@@ -1,5 +1,6 @@
 // Stand-in for Microsoft.Office.Tools.Ribbon (VSTO ribbon designer types): a ribbon built through its
-// factory (tab, groups, buttons) whose Load and button Click events are raised by the host.
+// factory (tab, groups, buttons) whose Load and button Click events are raised by the host; the host's
+// window (Stubs.Office.ExcelWindow) follows a control's Label and Enabled through Changed.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -64,11 +65,26 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public abstract class RibbonComponent : Component
     {
+        private string label;
+
         public string Name { get; set; }
 
         public object Tag { get; set; }
 
-        public string Label { get; set; }
+        public string Label
+        {
+            get { return label; }
+            set { label = value; OnChanged(); }
+        }
+
+        /// <summary>Raised when Label or Enabled is set, for the host's window.</summary>
+        internal event EventHandler Changed;
+
+        internal void OnChanged()
+        {
+            if (Changed != null)
+                Changed(this, EventArgs.Empty);
+        }
 
         // Layout is computed by the host when the ribbon is shown; these only bracket the designer code.
         public void SuspendLayout()
@@ -86,12 +102,13 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public abstract class RibbonControl : RibbonComponent
     {
-        protected RibbonControl()
-        {
-            Enabled = true;
-        }
+        private bool enabled = true;
 
-        public bool Enabled { get; set; }
+        public bool Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; OnChanged(); }
+        }
     }
 
     public class RibbonButton : RibbonControl
