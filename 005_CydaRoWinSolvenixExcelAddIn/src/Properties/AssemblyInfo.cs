@@ -1,4 +1,3 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("CydaRo.Tests")]
-[assembly: InternalsVisibleTo("CydaRo.Win.Solvenix.ExcelAddIn.Example")]
