@@ -10,7 +10,7 @@ namespace CydaRo.Win.Solvenix.UIService
     public enum EnumCommand
     {
         /// <summary>
-        /// Values here are implicit, running from None = 0 to Help = 6, so inserting a member
+        /// Values here are implicit, running from None = 0 to LeftTreeNodeClick = 7, so inserting a member
         /// renumbers the ones after it.
         /// </summary>
         None,
@@ -23,7 +23,7 @@ namespace CydaRo.Win.Solvenix.UIService
         LeftTreeNodeClick,
 
         /// <summary>
-        /// Explicit numbering leaves 7 to 10 unused.
+        /// Explicit numbering leaves 8 to 10 unused.
         /// </summary>
         WelcomeData = 11,
         WelcomeNews = 12,

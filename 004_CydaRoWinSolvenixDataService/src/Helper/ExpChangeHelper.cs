@@ -79,8 +79,8 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                            .ToList();
                         foreach (var item in q)
                         {
-                            // AddYears(-1) on 29 Feb gives 28 Feb, so a leap-day value compares
-                            // with 28 Feb.
+                            // The same day a year before; a month's last day compares with that
+                            // month's last day (28 Feb 2025 with 29 Feb 2024).
                             ExpData exdata = q.Find(x => x.ExpDate == MonthsBack(item.ExpDate, 12));
                             if (exdata != null && exdata.Value != Convert.ToDecimal(0))
                             {
