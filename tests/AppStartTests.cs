@@ -5,8 +5,10 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CydaRo.BR.DataAccess;
+using CydaRo.Utils;
 using CydaRo.Win.Controls;
 using CydaRo.Win.Solvenix.DataService;
+using CydaRo.Win.Solvenix.DataService.Model;
 using CydaRo.Win.Solvenix.UIService;
 using CydaRo.Win.Solvenix.UIService.Forms;
 using CydaRo.Win.Solvenix.UIService.UserControls;
@@ -92,10 +94,27 @@ namespace CydaRo.Tests
         [Fact]
         public void LogonSyncsAndMainOpensOnWelcomeDashboard()
         {
+            // a new terminal (user and SN): the stand-in sends it every document
+            CydaRo.Utils.AppStatic.SN = "T" + Guid.NewGuid().ToString("N");
             Assert.True(SignIn("demo123", false), string.Join("\n", messages));
             DataTable news;
             Assert.True(HomeDataStore.GetNews(out news));
             Assert.NotEmpty(news.Rows);
+            // the sync brought the catalogue, each category's news and documents, and the files' links
+            DataTable table;
+            Exception ex;
+            Assert.True(ExpDataStore.GetExpDataTree("001", out table, out ex), ex?.Message);
+            Assert.Equal(new[] { "001001", "001004", "001005", "001011", "001015", "001016" }, table.Rows.Cast<DataRow>().Select(r => r.ToPure("ExpSortCode")).ToArray());
+            ExpEntity exp;
+            Assert.True(ExpDataStore.GetExpInfo("001015001", out exp, out ex), ex?.Message);
+            Assert.Equal("月", exp.ExpRate);
+            Assert.True(NewsDataStore.QueryNews("002001", null, null, null, out table, out ex), ex?.Message);
+            Assert.Equal(3, table.Rows.Count);
+            Assert.True(DocDataStore.GetDocBySort("001", out table, out ex), ex?.Message);
+            Assert.Equal(3, table.Rows.Count);
+            string url, file;
+            Assert.True(DocDataStore.QueryFile("2", out url, out file, out ex), ex?.Message);
+            Assert.Contains("数据中心替身", new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(url));
 
             using (var main = new FrmMain())
             {
@@ -131,7 +150,7 @@ namespace CydaRo.Tests
         public void LogonWithWrongPasswordStaysOut()
         {
             Assert.False(SignIn("wrong", false));
-            Assert.NotEmpty(messages);
+            Assert.Equal(new[] { "用户登陆失败" }, messages);
         }
     }
 }
