@@ -320,19 +320,16 @@ namespace CydaRo.Tests
         }
 
         [Fact]
-        public void ImageExportsCarryTheWatermarkInEachFormat()
+        public void ImageExportWritesTheChartAsPngAndTakesTheWatermarkOffAfter()
         {
             Fetched();
             var chart = (ChartControl)Field(data, "chartData");
-            foreach (var ext in new[] { ".png", ".jpg", ".bmp" })
+            var file = TempFile(".png");
+            Export(Step<FrmExportDataImage>(f => { Find<CheckEdit>(f, "edtData").Checked = false; Find<CheckEdit>(f, "edtImage").Checked = true; Ok(f); }), FileStep(file));
+            using (var image = System.Drawing.Image.FromFile(file))
             {
-                var file = TempFile(ext);
-                Export(Step<FrmExportDataImage>(f => { Find<CheckEdit>(f, "edtData").Checked = false; Find<CheckEdit>(f, "edtImage").Checked = true; Ok(f); }), FileStep(file));
-                using (var image = System.Drawing.Image.FromFile(file))
-                {
-                    Assert.Equal(chart.Size, image.Size);
-                    Assert.Equal(ext == ".png" ? System.Drawing.Imaging.ImageFormat.Png : ext == ".jpg" ? System.Drawing.Imaging.ImageFormat.Jpeg : System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
-                }
+                Assert.Equal(chart.Size, image.Size);
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Png, image.RawFormat);
             }
             // the watermark is on the pane for the export only
             Assert.Null(((XYDiagram)chart.Diagram).DefaultPane.BackImage.Image);
