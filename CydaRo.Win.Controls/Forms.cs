@@ -38,8 +38,6 @@ namespace CydaRo.Win.Controls
     {
         private static Form window;
 
-        public static bool IsShown { get { return window != null; } }
-
         public static void Show(Form owner)
         {
             Close();

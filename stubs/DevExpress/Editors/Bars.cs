@@ -33,7 +33,6 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
         public BarItemVisibility Visibility { get; set; }
-        public string Hint { get; set; }
         public BarManager Manager { get; set; }
 
         public event ItemClickEventHandler ItemClick;
@@ -149,9 +148,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
-
         internal static IEnumerable<BarItemLink> Merge(BarItemLinkCollection links, LinksInfo info)
         {
             foreach (BarItemLink l in links) yield return l;
@@ -177,8 +173,6 @@ namespace DevExpress.XtraBars
             HidePopup();
             strip = new ContextMenuStrip();
             Fill(strip.Items, Merge(ItemLinks, LinksPersistInfo));
-            strip.Closed += delegate { CloseUp?.Invoke(this, EventArgs.Empty); };
-            Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(screenPoint);
         }
 
@@ -216,7 +210,6 @@ namespace DevExpress.XtraBars
         public PopupMenu(IContainer container) { container?.Add(this); }
         public DefaultBoolean ShowNavigationHeader { get; set; }
         public bool ShowCaption { get; set; }
-        public string MenuCaption { get; set; }
     }
 }
 

@@ -20,9 +20,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnChanged(); } }
         public object Tag { get; set; }
 
@@ -50,8 +47,6 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
-        public CharacterCasing CharacterCasing { get; set; }
-        public string NullText { get; set; } = "";
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -96,7 +91,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
         public ImageCollection SmallImages { get; set; }
-        public ImageCollection LargeImages { get; set; }
 
         /// <summary>The description of the item holding value, or the value's text.</summary>
         public string GetDisplayText(object value)
@@ -119,9 +113,6 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get { return caption; } set { caption = value; OnChanged(); } }
         public CheckStyles CheckStyle { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
-        public object ValueChecked { get; set; } = true;
-        public object ValueUnchecked { get; set; } = false;
-        public HorzAlignment GlyphAlignment { get; set; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -137,7 +128,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public int Minimum { get { return minimum; } set { minimum = value; OnChanged(); } }
         public int Maximum { get { return maximum; } set { maximum = value; OnChanged(); } }
-        public bool ShowTitle { get; set; }
     }
 
     public class RepositoryItemCollection : List<RepositoryItem> { }
@@ -145,11 +135,7 @@ namespace DevExpress.XtraEditors.Repository
     public class MaskProperties
     {
         public string EditMask { get; set; } = "";
-        public MaskType MaskType { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
-
-    public enum MaskType { None, Numeric, DateTime, RegEx, Simple }
 }
 
 namespace DevExpress.XtraEditors.Controls

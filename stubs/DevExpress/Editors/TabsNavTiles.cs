@@ -12,8 +12,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     public class TabPageChangedEventArgs : EventArgs
@@ -29,7 +27,6 @@ namespace DevExpress.XtraTab
     {
         public XtraTabPage() { UseVisualStyleBackColor = true; }
         public Image Image { get; set; }
-        public bool PageVisible { get; set; } = true;
     }
 
     /// <summary>A tab control: SelectedTabPage, SelectedPageChanged, and HotTrackedPageChanged as the mouse moves over the headers.</summary>
@@ -171,8 +168,6 @@ namespace DevExpress.XtraNavBar
         public int NavigationPaneMaxVisibleGroups { get; set; }
         public bool HideGroupCaptions { get; set; }
 
-        public event EventHandler ActiveGroupChanged;
-
         public NavBarGroup ActiveGroup
         {
             get { return activeGroup ?? (Groups.Count > 0 ? Groups[0] : null); }
@@ -182,7 +177,6 @@ namespace DevExpress.XtraNavBar
                 activeGroup = value;
                 PerformLayout();
                 Invalidate();
-                ActiveGroupChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

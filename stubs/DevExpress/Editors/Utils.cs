@@ -45,7 +45,6 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseImage { get; set; }
-        public bool UseBorderColor { get; set; }
     }
 
     /// <summary>Colours, font, image and text layout of a part of a control; the owner reads it when it paints.</summary>
@@ -59,9 +58,7 @@ namespace DevExpress.Utils
         public TextOptions TextOptions { get; } = new TextOptions();
         public Font Font { get { return font; } set { font = value; Options.UseFont = value != null; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
-        public Color BackColor2 { get; set; }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); } }
-        public Color BorderColor { get; set; }
         public Image Image { get { return image; } set { image = value; Options.UseImage = value != null; OnChanged(); } }
         public ContentAlignment ImageAlign { get; set; }
 
@@ -145,7 +142,6 @@ namespace DevExpress.Utils
         private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
 
         public void SetKeyName(int index, string name) { keys[index] = name; }
-        public string GetKeyName(int index) { string k; return keys.TryGetValue(index, out k) ? k : ""; }
 
         public Image this[string key]
         {
@@ -262,10 +258,7 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "";
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public LookAndFeelStyle Style { get; set; }
     }
-
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
 
     public class DefaultLookAndFeel : System.ComponentModel.Component
     {
@@ -280,8 +273,7 @@ namespace DevExpress.UserSkins
     /// <summary>Registers the extra skins; there are none to register here.</summary>
     public static class BonusSkins
     {
-        public static bool Registered { get; private set; }
-        public static void Register() { Registered = true; }
+        public static void Register() { }
     }
 }
 

@@ -238,13 +238,6 @@ namespace DevExpress.XtraCharts
 
         // ---------------- hit testing and mouse ----------------
 
-        /// <summary>What lies at a point of the chart as last drawn (drawn first if it never was).</summary>
-        public ChartHitInfo CalcHitInfo(Point pt)
-        {
-            if (painter.Plot.IsEmpty) Render().Dispose();
-            return painter.HitTest(pt);
-        }
-
         protected override void OnMouseMove(MouseEventArgs e)
         {
             if (dragged != null && e.Button == MouseButtons.Left) { Drag(e.Location); return; }

@@ -186,7 +186,6 @@ namespace DevExpress.XtraCharts
 
     public class SeriesLabelBase
     {
-        public string TextPattern { get; set; }
         public Color TextColor { get; set; } = Color.Black;
     }
 
@@ -347,9 +346,7 @@ namespace DevExpress.XtraCharts
         public ChartTitle ChartTitle { get; internal set; }
         public bool InSeries { get { return Series != null; } }
         public bool InAnnotation { get { return Annotation != null; } }
-        public bool InConstantLine { get { return ConstantLine != null; } }
         public bool InAxis { get { return Axis != null; } }
-        public bool InChartTitle { get { return ChartTitle != null; } }
         internal object Object { get { return (object)Annotation ?? (object)ConstantLine ?? (object)Series ?? (object)Axis ?? (object)Strip ?? ChartTitle; } }
     }
 

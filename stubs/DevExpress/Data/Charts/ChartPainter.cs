@@ -16,7 +16,6 @@ namespace DevExpress.XtraCharts
         public double Min, Max;
         public float P0, P1;   // pixel of Min and of Max
         public float ToPix(double v) { return Max == Min ? P0 : (float)(P0 + (v - Min) / (Max - Min) * (P1 - P0)); }
-        public double FromPix(float p) { return P1 == P0 ? Min : Min + (p - P0) / (P1 - P0) * (Max - Min); }
 
         /// <summary>Widens the range to round steps; returns the step.</summary>
         public double Nice(int ticks)

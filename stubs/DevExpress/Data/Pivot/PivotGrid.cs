@@ -142,7 +142,6 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowRowGrandTotals { get; set; } = true;
         public bool ShowRowTotals { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowRowHeaders { get; set; } = true;
     }
 
     public class PivotGridOptionsMenu

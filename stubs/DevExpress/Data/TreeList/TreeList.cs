@@ -29,7 +29,6 @@ namespace DevExpress.XtraTreeList
         public string FindFilterColumns { get; set; } = "*";
         public FindMode FindMode { get; set; }
         public bool HighlightFindResults { get; set; } = true;
-        public bool AlwaysVisible { get; set; }
     }
 
     public class TreeListOptionsView
