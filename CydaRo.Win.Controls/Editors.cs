@@ -47,9 +47,6 @@ namespace CydaRo.Win.Controls
         public Color LabelColor { get { return labelColor; } set { labelColor = value; label.ForeColor = value; } }
         public EnumLabelPosition Position { get { return position; } set { position = value; Place(); } }
 
-        /// <summary>The label shown for the caption.</summary>
-        public Label Label { get { return label; } }
-
         private void Attach()
         {
             if (label.Parent == owner.Parent) return;

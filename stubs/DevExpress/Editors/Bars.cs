@@ -71,7 +71,6 @@ namespace DevExpress.XtraBars
         public BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } }
     }
 
     public class BarItemLinkCollection : List<BarItemLink>
@@ -102,7 +101,6 @@ namespace DevExpress.XtraBars
 
     public class BarDockControl : Control
     {
-        public BarManager Manager { get; set; }
         public BarDockControl() { Size = Size.Empty; }
     }
 
@@ -118,7 +116,6 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; } = new BarDockControls();
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
-        public ImageCollection Images { get; set; }
 
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
@@ -166,8 +163,6 @@ namespace DevExpress.XtraBars
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void ClearLinks() { ItemLinks.Clear(); }
 
-        public bool Visible { get { return strip != null && strip.Visible; } }
-
         public void ShowPopup(Point screenPoint)
         {
             HidePopup();
@@ -209,7 +204,6 @@ namespace DevExpress.XtraBars
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public DefaultBoolean ShowNavigationHeader { get; set; }
-        public bool ShowCaption { get; set; }
     }
 }
 

@@ -21,10 +21,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnChanged(); } }
-        public object Tag { get; set; }
-
-        /// <summary>The editor these settings belong to; null for a grid cell editor.</summary>
-        public Control OwnerEdit { get { return owner as Control; } }
 
         internal void SetOwner(IPropertiesOwner editor) { owner = editor; }
 
@@ -205,7 +201,6 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public bool Enabled { get; set; } = true;
     }
 
     public class RadioGroupItemCollection : List<RadioGroupItem>

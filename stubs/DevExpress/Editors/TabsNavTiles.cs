@@ -26,7 +26,6 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : TabPage
     {
         public XtraTabPage() { UseVisualStyleBackColor = true; }
-        public Image Image { get; set; }
     }
 
     /// <summary>A tab control: SelectedTabPage, SelectedPageChanged, and HotTrackedPageChanged as the mouse moves over the headers.</summary>
@@ -327,7 +326,6 @@ namespace DevExpress.XtraEditors
     {
         public TileGroup() { Items = new TileItemCollection(this); }
         public string Name { get; set; }
-        public string Text { get; set; }
         public TileItemCollection Items { get; private set; }
         internal TileControl Control { get; set; }
     }

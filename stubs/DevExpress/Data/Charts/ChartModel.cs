@@ -103,7 +103,6 @@ namespace DevExpress.XtraCharts
         public AxisTitle Title { get; } = new AxisTitle();
         public string VisibleInPanesSerializable { get; set; }
         public bool Visible { get; set; } = true;
-        public Color Color { get; set; } = Color.Gray;
     }
 
     public class DateTimeScaleOptions
@@ -355,7 +354,6 @@ namespace DevExpress.XtraCharts
         public HotTrackEventArgs(object obj, ChartHitInfo hitInfo) { Object = obj; HitInfo = hitInfo; }
         public object Object { get; private set; }
         public ChartHitInfo HitInfo { get; private set; }
-        public bool Cancel { get; set; }
     }
     public delegate void HotTrackEventHandler(object sender, HotTrackEventArgs e);
 

@@ -156,7 +156,6 @@ namespace DevExpress.XtraPivotGrid
         public bool AllowDrag { get; set; } = true;
         public bool AllowEdit { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
     }
 
     public class PivotGridOptionsBehavior { public PivotGridBestFitMode BestFitMode { get; set; } }
