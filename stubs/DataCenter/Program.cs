@@ -206,7 +206,7 @@ namespace DataCenter
             }
             string user = Check(author);
             object res = Service(op, body, user + "|" + Val(author, "sn"));
-            string text = res is byte[] ? Convert.ToBase64String((byte[])res) : res is bool ? ((bool)res ? "true" : "false") : (string)res;
+            string text = res is byte[] ? Convert.ToBase64String((byte[])res) : (string)res;
             return "<" + op + "Response xmlns=\"" + SvcNs + "\"><return>" + Esc(text) + "</return></" + op + "Response>";
         }
         #endregion
@@ -371,13 +371,11 @@ namespace DataCenter
                 case "getDocCatalog":
                     return Catalogs("docs.txt", "docCatalog", true);
                 case "getNewsByCode":
-                case "getNewsByCodeAndRows":
                 case "getOldNewsByCode":
                     {
                         string code = Val(body, "code");
-                        int rows = op == "getNewsByCodeAndRows" ? int.Parse(Val(body, "rows")) : 3;
                         var all = Rows("news.txt", "news").Where(r => r[5] == code).OrderByDescending(r => r[2]).ToList();
-                        var list = op == "getOldNewsByCode" ? all.Skip(3).ToList() : all.Take(rows).ToList();
+                        var list = op == "getOldNewsByCode" ? all.Skip(3).ToList() : all.Take(3).ToList();
                         long id = NewTask(term, "news:" + string.Join(",", list.Select(r => "n" + r[1])));
                         return News(id, list);
                     }
@@ -396,25 +394,14 @@ namespace DataCenter
                 case "completeGetDoc":
                     return Complete(op, term, "d");
                 case "getUpdateCatalogs":
-                case "getCatalogs":
                     return Catalog();
                 case "completeUpdateCatalogs":
                     Log(op + " " + user);
                     return "success";
-                case "getCatalogVerson":
-                    return "<catalog version=\"" + Version("catalog") + "\"/>";
-                case "updateCatalog":
-                    return Rows("catalog.txt", "E").Any(r => r[1] == Val(body, "key"));
                 case "getDataSet":
                     return DataSet(user, Val(body, "resourceId"));
                 case "updateDataSetStatus":
                     return Confirm(op, Val(body, "userOptionId"), Val(body, "isOk"));
-                case "updateBatchDataSetStatus":
-                    {
-                        string ok = Val(body, "isOk");
-                        var ids = body.Descendants().Where(d => d.Name.LocalName == "long").Select(d => d.Value).ToList();
-                        return ids.Select(i => Confirm(op, i, ok)).All(r => r == "success") ? "success" : "任务不存在";
-                    }
             }
             throw new SoapFault("未知操作 " + op);
         }
