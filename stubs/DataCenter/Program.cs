@@ -75,7 +75,8 @@ namespace DataCenter
         static void Send(HttpListenerContext ctx, int status, string type, byte[] body)
         {
             ctx.Response.StatusCode = status;
-            // one request per connection: Mono's WCF client otherwise stalls 60 s on a reused connection
+            // one request per connection: kept open, no call stalls, but under Mono each test that signs in
+            // runs 1 to 3 s longer (the whole run about 25 s)
             ctx.Response.KeepAlive = false;
             ctx.Response.ContentType = type;
             ctx.Response.ContentLength64 = body.Length;
