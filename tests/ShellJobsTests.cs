@@ -60,7 +60,7 @@ namespace CydaRo.Tests
         }
 
         /// <summary>
-        /// Runs the message loop for ms or until done; page downloads get 70 s, as Mono's HTTP client at times waits 60 s for a connection
+        /// Runs the message loop for ms or until done
         /// </summary>
         private static void Pump(int ms, Func<bool> done = null)
         {
@@ -172,7 +172,7 @@ namespace CydaRo.Tests
             {
                 // the bottom ticker shows the page of the 首页滚动 setting (www/home.html)
                 var roll = Find<RollControl>(main, "rollControl1");
-                Pump(70000, () => roll.Text.Contains("替身"));
+                Pump(10000, () => roll.Text.Contains("替身"));
                 Assert.Equal("示例数据中心首页（替身）", roll.Text);
 
                 var labels = main.TopMenu.Controls.OfType<CydaRo.Win.Controls.LabelControl>()
@@ -219,7 +219,7 @@ namespace CydaRo.Tests
                 foreach (var chart in lines)
                     Assert.Equal(chart.Value, ((List<CydaRo.Win.Solvenix.DataService.Model.ExpData>)Find<DevExpress.XtraCharts.ChartControl>(welcome, chart.Key).DataSource).Select(d => d.ExpName).Distinct());
                 var ad = Find<ImageAnimationControl>(welcome, "imageAnimationControl1");
-                Pump(70000, () => ad.Image != null);
+                Pump(10000, () => ad.Image != null);
                 Assert.NotNull(ad.Image);
 
                 var tiles = Find<TileLeftMenuControl>(main, "titleLeftMenuControl1");
@@ -294,7 +294,7 @@ namespace CydaRo.Tests
                 var ie = Application.OpenForms.OfType<FrmSolvenixIE>().Single();
                 Assert.EndsWith("/news/203.html", ie.Url);
                 var page = Find<TextBox>(ie, "txtContent");
-                Pump(70000, () => page.Text.Contains("资金面"));
+                Pump(10000, () => page.Text.Contains("资金面"));
                 Assert.Contains("公开市场操作平稳，资金面宽松。", page.Text);
                 ie.Close();
 
@@ -422,7 +422,7 @@ namespace CydaRo.Tests
                 form.Controls.Add(help);
                 form.Show();
                 var box = help.Controls.OfType<TextBox>().Single();
-                Pump(70000, () => box.Text.StartsWith("帮助："));
+                Pump(10000, () => box.Text.StartsWith("帮助："));
                 Assert.Equal("帮助：登录后在左侧选择分类，双击指标取数。", box.Text);
             }
         }
