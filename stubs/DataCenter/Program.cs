@@ -75,8 +75,8 @@ namespace DataCenter
         static void Send(HttpListenerContext ctx, int status, string type, byte[] body)
         {
             ctx.Response.StatusCode = status;
-            // one request per connection: kept open, no call stalls, but under Mono each test that signs in
-            // runs 1 to 3 s longer (the whole run about 25 s)
+            // one request per connection: kept open, no call stalls, but under Mono the tests that call the
+            // server run 1 to 3 s longer each (the whole run 20 to 25 s)
             ctx.Response.KeepAlive = false;
             ctx.Response.ContentType = type;
             ctx.Response.ContentLength64 = body.Length;
