@@ -33,7 +33,6 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
         public BarItemVisibility Visibility { get; set; }
-        public string Hint { get; set; }
         public BarManager Manager { get; set; }
 
         public event ItemClickEventHandler ItemClick;
@@ -72,7 +71,6 @@ namespace DevExpress.XtraBars
         public BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } }
     }
 
     public class BarItemLinkCollection : List<BarItemLink>
@@ -103,7 +101,6 @@ namespace DevExpress.XtraBars
 
     public class BarDockControl : Control
     {
-        public BarManager Manager { get; set; }
         public BarDockControl() { Size = Size.Empty; }
     }
 
@@ -119,7 +116,6 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; } = new BarDockControls();
         public Control Form { get; set; }
         public int MaxItemId { get; set; }
-        public ImageCollection Images { get; set; }
 
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
@@ -149,9 +145,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
-
         internal static IEnumerable<BarItemLink> Merge(BarItemLinkCollection links, LinksInfo info)
         {
             foreach (BarItemLink l in links) yield return l;
@@ -170,15 +163,11 @@ namespace DevExpress.XtraBars
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void ClearLinks() { ItemLinks.Clear(); }
 
-        public bool Visible { get { return strip != null && strip.Visible; } }
-
         public void ShowPopup(Point screenPoint)
         {
             HidePopup();
             strip = new ContextMenuStrip();
             Fill(strip.Items, Merge(ItemLinks, LinksPersistInfo));
-            strip.Closed += delegate { CloseUp?.Invoke(this, EventArgs.Empty); };
-            Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(screenPoint);
         }
 
@@ -215,8 +204,6 @@ namespace DevExpress.XtraBars
         public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public DefaultBoolean ShowNavigationHeader { get; set; }
-        public bool ShowCaption { get; set; }
-        public string MenuCaption { get; set; }
     }
 }
 

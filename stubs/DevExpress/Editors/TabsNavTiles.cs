@@ -12,8 +12,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     public class TabPageChangedEventArgs : EventArgs
@@ -28,8 +26,6 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : TabPage
     {
         public XtraTabPage() { UseVisualStyleBackColor = true; }
-        public Image Image { get; set; }
-        public bool PageVisible { get; set; } = true;
     }
 
     /// <summary>A tab control: SelectedTabPage, SelectedPageChanged, and HotTrackedPageChanged as the mouse moves over the headers.</summary>
@@ -171,8 +167,6 @@ namespace DevExpress.XtraNavBar
         public int NavigationPaneMaxVisibleGroups { get; set; }
         public bool HideGroupCaptions { get; set; }
 
-        public event EventHandler ActiveGroupChanged;
-
         public NavBarGroup ActiveGroup
         {
             get { return activeGroup ?? (Groups.Count > 0 ? Groups[0] : null); }
@@ -182,7 +176,6 @@ namespace DevExpress.XtraNavBar
                 activeGroup = value;
                 PerformLayout();
                 Invalidate();
-                ActiveGroupChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -333,7 +326,6 @@ namespace DevExpress.XtraEditors
     {
         public TileGroup() { Items = new TileItemCollection(this); }
         public string Name { get; set; }
-        public string Text { get; set; }
         public TileItemCollection Items { get; private set; }
         internal TileControl Control { get; set; }
     }

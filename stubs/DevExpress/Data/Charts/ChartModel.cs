@@ -103,7 +103,6 @@ namespace DevExpress.XtraCharts
         public AxisTitle Title { get; } = new AxisTitle();
         public string VisibleInPanesSerializable { get; set; }
         public bool Visible { get; set; } = true;
-        public Color Color { get; set; } = Color.Gray;
     }
 
     public class DateTimeScaleOptions
@@ -186,7 +185,6 @@ namespace DevExpress.XtraCharts
 
     public class SeriesLabelBase
     {
-        public string TextPattern { get; set; }
         public Color TextColor { get; set; } = Color.Black;
     }
 
@@ -347,9 +345,7 @@ namespace DevExpress.XtraCharts
         public ChartTitle ChartTitle { get; internal set; }
         public bool InSeries { get { return Series != null; } }
         public bool InAnnotation { get { return Annotation != null; } }
-        public bool InConstantLine { get { return ConstantLine != null; } }
         public bool InAxis { get { return Axis != null; } }
-        public bool InChartTitle { get { return ChartTitle != null; } }
         internal object Object { get { return (object)Annotation ?? (object)ConstantLine ?? (object)Series ?? (object)Axis ?? (object)Strip ?? ChartTitle; } }
     }
 
@@ -358,7 +354,6 @@ namespace DevExpress.XtraCharts
         public HotTrackEventArgs(object obj, ChartHitInfo hitInfo) { Object = obj; HitInfo = hitInfo; }
         public object Object { get; private set; }
         public ChartHitInfo HitInfo { get; private set; }
-        public bool Cancel { get; set; }
     }
     public delegate void HotTrackEventHandler(object sender, HotTrackEventArgs e);
 

@@ -142,7 +142,6 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowRowGrandTotals { get; set; } = true;
         public bool ShowRowTotals { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowRowHeaders { get; set; } = true;
     }
 
     public class PivotGridOptionsMenu
@@ -157,7 +156,6 @@ namespace DevExpress.XtraPivotGrid
         public bool AllowDrag { get; set; } = true;
         public bool AllowEdit { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
     }
 
     public class PivotGridOptionsBehavior { public PivotGridBestFitMode BestFitMode { get; set; } }
