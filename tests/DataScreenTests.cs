@@ -448,10 +448,10 @@ namespace CydaRo.Tests
             Answer<FrmRateSetting>(f =>
             {
                 // each caption stands left of its editor, ending against it, inside the form
-                foreach (var name in new[] { "edtExpName", "textEdit1", "edtRateName" })
+                foreach (var caption in new Dictionary<string, string> { { "edtExpName", "指标项：" }, { "textEdit1", "原始频率：" }, { "edtRateName", "新频率：" } })
                 {
-                    var edit = Find<Control>(f, name);
-                    var label = ((LabelTextInfo)edit.GetType().GetProperty("LabelText").GetValue(edit)).Label;
+                    var edit = Find<Control>(f, caption.Key);
+                    var label = edit.Parent.Controls.OfType<Label>().Single(l => l.Text == caption.Value);
                     Assert.InRange(edit.Left - label.Right, 0, 4);
                     Assert.InRange(label.Left, 0, edit.Left);
                 }
