@@ -216,7 +216,7 @@ namespace CydaRo.UpdateApp
                 responseStream = response.GetResponseStream();
 
                 //创建本地文件写入流
-                fs = new FileStream(path, FileMode.Create);
+                fs = new FileStream(path + ".tmp", FileMode.Create);
 
                 byte[] bArr = new byte[1024];
                 int size = responseStream.Read(bArr, 0, (int)bArr.Length);
@@ -225,6 +225,10 @@ namespace CydaRo.UpdateApp
                     fs.Write(bArr, 0, size);
                     size = responseStream.Read(bArr, 0, (int)bArr.Length);
                 }
+
+                fs.Close();
+                File.Copy(path + ".tmp", path, true);
+                File.Delete(path + ".tmp");
             }
             catch
             {
