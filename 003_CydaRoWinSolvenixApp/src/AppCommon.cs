@@ -131,7 +131,10 @@ namespace CydaRo.Win.Solvenix.App
                 }
 
                 //下载文件
-                HttpDownloadFile(GetServerUrl() + name, path);
+                if (!HttpDownloadFile(GetServerUrl() + name, path))
+                {
+                    return;
+                }
 
                 //更新数据
                 var set = new DataSet();
