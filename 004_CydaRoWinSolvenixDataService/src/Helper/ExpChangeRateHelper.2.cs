@@ -22,13 +22,13 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             // Takes the first row for the rate and parses it below with the current culture, so an
             // empty result or a non-numeric value throws.
             var ChangeRate = db.GetSectionNameByParamID("ChangeRate")[0].ParamName;
-            // The join repeats an expense once per matching rate section of its year, so two
-            // sections in one year output it twice; the grouping is flattened again and adds no
+            // The join matches each expense against the distinct years of the rate sections, so
+            // it is output once; the grouping is flattened again and adds no
             // reduction.
-            var exp = from a in db.GetAllSection().Where(m => m.Title == "ExpChangeRate")
+            var exp = from a in db.GetAllSection().Where(m => m.Title == "ExpChangeRate").Select(m => m.Year).Distinct()
                       from b in Expdata
-                      where a.Year == b.Year
-                      group b by new { a.EndDate, b.ExpName } into i
+                      where a == b.Year
+                      group b by new { a, b.ExpName } into i
                       from data in i
                       select new ExpData()
                       {
