@@ -48,12 +48,12 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                                   into joined
                               select new { a, joined };
 
-            // DefaultIfEmpty gives a null b for a period with no matching record. The Year filter
-            // then keeps only pairs whose record year equals the period year.
+            // DefaultIfEmpty gives a null b for a period with no matching record. The filters
+            // drop it and keep only pairs whose record year equals the period year.
             var queryQuartersExpected = from x in quartersByData
                          from b in x.joined.DefaultIfEmpty()
                          orderby x.a.EndDate
-                         where x.a.Year == b.Year
+                         where b != null && x.a.Year == b.Year
                          select new { x.a.EndDate, b.ExpName };
 
             // Unlike the other sections, months are matched against every record by year and
@@ -69,25 +69,25 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             var queryMonthMultiExpected = (from a in SelectedMonthMultiByData
                                       from b in a.joined.DefaultIfEmpty()
                                       orderby a.a.EndDate
-                                      where a.a.Year == b.Year
+                                      where b != null && a.a.Year == b.Year
                                       select new { a.a.EndDate, b.ExpName });
 
             var queryHalfExpected = from x in halvesByData
                                     from b in x.joined.DefaultIfEmpty()
                                     orderby x.a.EndDate
-                                    where x.a.Year == b.Year
+                                    where b != null && x.a.Year == b.Year
                                     select new { x.a.EndDate, b.ExpName };
 
             var queryYearExpected = from x in yearsByData
                                     from b in x.joined.DefaultIfEmpty()
                                     orderby x.a.EndDate
-                                    where x.a.Year == b.Year
+                                    where b != null && x.a.Year == b.Year
                                     select new { x.a.EndDate, b.ExpName };
 
             var queryQuartersTitle = from x in quartersByData
                                   from b in x.joined.DefaultIfEmpty()
                                   orderby x.a.EndDate
-                                  where x.a.Year == b.Year
+                                  where b != null && x.a.Year == b.Year
                                   select new { x.a.EndDate, b.ExpName, b.Value};
 
             // Distinct works on ExpAuxItem instances. It only removes repeats if that type defines
@@ -111,13 +111,13 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             var queryHalfTitle = from x in halvesByData
                                   from b in x.joined.DefaultIfEmpty()
                                   orderby x.a.EndDate
-                                  where x.a.Year == b.Year
+                                  where b != null && x.a.Year == b.Year
                                   select new { x.a.EndDate, b.ExpName, b.Value };
 
             var queryYearTitle = from x in yearsByData
                                   from b in x.joined.DefaultIfEmpty()
                                   orderby x.a.EndDate
-                                  where x.a.Year == b.Year
+                                  where b != null && x.a.Year == b.Year
                                   select new { x.a.EndDate, b.ExpName, b.Value };
 
             // The count only sizes the list up front; the multi-month and title sections are left
@@ -367,16 +367,16 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                     return new DateTime(next.Year, next.Month, 1).AddDays(-1);
                    case 1:
                    case 2:
-                        return new DateTime(date.Year, 3, 1).AddDays(-1);
+                        return new DateTime(date.Year, 4, 1).AddDays(-1);
                    case 4:
                    case 5:
-                       return new DateTime(date.Year, 6, 1).AddDays(-1);
+                       return new DateTime(date.Year, 7, 1).AddDays(-1);
                    case 7:
                    case 8:
-                       return new DateTime(date.Year, 9, 1).AddDays(-1);
+                       return new DateTime(date.Year, 10, 1).AddDays(-1);
                    case 10:
                    case 11:
-                       return new DateTime(date.Year, 12, 1).AddDays(-1);
+                       return new DateTime(date.Year, 12, 31);
                 // Month is always 1–12, so this branch is never reached.
                 default:
                     return date;
@@ -438,13 +438,13 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                 case 3:
                 case 4:
                 case 5:
-                    return new DateTime(date.Year, 6, 1).AddDays(-1);
+                    return new DateTime(date.Year, 7, 1).AddDays(-1);
                 case 7:
                 case 8:
                 case 9:
                 case 10:
                 case 11:
-                    return new DateTime(date.Year, 12, 1).AddDays(-1); 
+                    return new DateTime(date.Year, 12, 31); 
                 default:
                     return date;
             } 
@@ -452,7 +452,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
 
         private DateTime GetLastDayYear(DateTime date)
         {
-            return new DateTime(date.Year, 12, 1).AddDays(-1); 
+            return new DateTime(date.Year, 12, 31); 
         }
     }
 }
