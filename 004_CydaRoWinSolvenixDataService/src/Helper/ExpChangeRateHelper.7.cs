@@ -245,11 +245,6 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                 // Create 只在起始日晚于7月1日时按半年划分，所以从前一年的12月31日开始
                 items = ExpAuxItem.Create(rate, new DateTime(start.Year - 1, 12, 31), end);
             }
-            else if (rate == EnumRate.周 && start.DayOfWeek == DayOfWeek.Monday)
-            {
-                // 从周一开始时 Create 的第一周不含这个周一
-                items = ExpAuxItem.Create(rate, start.AddDays(-1), end);
-            }
             else
             {
                 items = ExpAuxItem.Create(rate, start, end);

@@ -196,8 +196,9 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
                             list.Add(ai);
                         }
 
-                        // An end date in July or later adds both halves of the end year. Otherwise
-                        // only Jan to Jun is added.
+                        // When the end year is after the start year, an end date in July or later
+                        // adds both halves of the end year. Otherwise only Jan to Jun is added.
+                        if (endDate.Year > startDate.Year)
                         if (endDate.Month >= 7) {
                             ai = new ExpAuxItem() {
                                 StartDate = new DateTime(endDate.Year, 1, 1),
@@ -316,6 +317,12 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
                         ai.StartDate = startDate;
                         startDate = startDate.AddDays(sdays);
                         ai.EndDate = startDate;
+                    } else {
+                        ai = new ExpAuxItem();
+                        list.Add(ai);
+                        ai.StartDate = startDate;
+                        startDate = startDate.AddDays(6);
+                        ai.EndDate = startDate;
                     }
                     // Each item runs from the day after startDate to 7 days after it, and
                     // startDate then advances by 7.
@@ -340,9 +347,9 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
                         } else
                             list.Add(ai);
                     }
-                    // A trailing piece runs from endDate forward to the Sunday after it; a
-                    // Wednesday end adds 4 days.
-                    if (endDate.DayOfWeek != DayOfWeek.Sunday) {
+                    // When the loop stopped short of endDate, a trailing piece runs from endDate
+                    // forward to the Sunday after it; a Wednesday end adds 4 days.
+                    if (endDate > startDate && endDate.DayOfWeek != DayOfWeek.Sunday) {
                         int sdays = (7 - (int)endDate.DayOfWeek);
                         ai = new ExpAuxItem();
                         ai.StartDate = endDate;
@@ -353,7 +360,7 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
                     break;
                 case EnumRate.工作周:
                     if (startDate.DayOfWeek != DayOfWeek.Monday)
-                        startDate = startDate.AddDays(7 - (int)startDate.DayOfWeek);
+                        startDate = startDate.AddDays((8 - (int)startDate.DayOfWeek) % 7);
                     // Each item covers its start plus 4 days, and items are 7 days apart.
                     while (startDate < endDate) {
                         ai = new ExpAuxItem() {
