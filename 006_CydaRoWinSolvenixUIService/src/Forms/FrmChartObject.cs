@@ -521,7 +521,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
                 {
                     // The node is removed from the tree after the chart object, so the tree and
                     // the chart stay in step without a full refresh.
-                    treeList1.Nodes.Remove(SelectedNode);
+                    treeList1.DeleteNode(SelectedNode);
                 }
             }
         }
@@ -564,7 +564,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             }
             if (SelectedNode != null)
             {
-                treeList1.Nodes.Remove(SelectedNode);
+                treeList1.DeleteNode(SelectedNode);
             }
         }
 
@@ -617,7 +617,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             diagram.SecondaryAxesY.Remove(anno);
             if (SelectedNode != null)
             {
-                treeList1.Nodes.Remove(SelectedNode);
+                treeList1.DeleteNode(SelectedNode);
             }
         }
 
@@ -636,7 +636,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             }
             if (SelectedNode != null)
             {
-                treeList1.Nodes.Remove(SelectedNode);
+                treeList1.DeleteNode(SelectedNode);
             }
         }
 
@@ -674,7 +674,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             }
             if (SelectedNode != null)
             {
-                treeList1.Nodes.Remove(SelectedNode);
+                treeList1.DeleteNode(SelectedNode);
             }
         }
 
@@ -705,7 +705,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             }
             if (SelectedNode != null)
             {
-                treeList1.Nodes.Remove(SelectedNode);
+                treeList1.DeleteNode(SelectedNode);
             }
         }
 

@@ -237,6 +237,12 @@ namespace DevExpress.XtraTreeList
             return n;
         }
 
+        /// <summary>Removes the node from wherever it stands in this tree.</summary>
+        public void DeleteNode(TreeListNode node)
+        {
+            if (node != null && node.TreeList == this) (node.ParentNode != null ? node.ParentNode.Nodes : Nodes).Remove(node);
+        }
+
         public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId)); }
 
         public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex)
@@ -415,14 +421,6 @@ namespace DevExpress.XtraTreeList.Nodes
             ViewNodes.Clear();
         }
 
-        /// <summary>Removes the node from wherever it stands in this tree.</summary>
-        public new bool Remove(TreeListNode node)
-        {
-            if (node == null) return false;
-            if (Contains(node)) return base.Remove(node);
-            if (node.TreeList != tree) return false;
-            return node.ParentNode != null ? node.ParentNode.Nodes.Remove(node) : tree.Nodes.Remove(node);
-        }
     }
 
     public class TreeListNode
