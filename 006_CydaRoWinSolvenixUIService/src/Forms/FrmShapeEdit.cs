@@ -136,12 +136,13 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
 
         private void edtTxtFont_QueryPopUp(object sender, CancelEventArgs e)
         {
-            ilbFont.SelectedValue = CurrentFont.Name;
-            seSize.Value = Convert.ToDecimal(CurrentFont.Size);
+            Font font = CurrentFont;
+            ilbFont.SelectedValue = font.Name;
+            seSize.Value = Convert.ToDecimal(font.Size);
             // An item is checked when its value appears in the style text, e.g. "Bold, Italic".
             // The item values must stay the FontStyle names.
             foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in clbStyle.Items)
-                item.CheckState = CurrentFont.Style.ToString().IndexOf(item.Value.ToString()) > -1 ? CheckState.Checked : CheckState.Unchecked;
+                item.CheckState = font.Style.ToString().IndexOf(item.Value.ToString()) > -1 ? CheckState.Checked : CheckState.Unchecked;
         }
 
         private void edtTxtFont_QueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
