@@ -53,6 +53,11 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
                 gridExp.DataSource = sbDt;
                 
             }
+            else
+            {
+                DXMessage.Error("查询模板失败" + (ex == null ? string.Empty : "：" + ex.Message));
+                DialogResult = DialogResult.Cancel;
+            }
         }
 
         private string ce;
