@@ -269,10 +269,12 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
         private void edtTxtFont_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Brings the popup in line with the current font before it opens.
-            ilbFont.SelectedValue = CurrentFont.Name;
-            seSize.Value = Convert.ToDecimal(CurrentFont.Size);
+            Font font = CurrentFont;
+            ilbFont.SelectedValue = font.Name;
+            seSize.Value = Convert.ToDecimal(font.Size);
             foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem li in clbStyle.Items)
-                li.CheckState = CurrentFont.Style.ToString().IndexOf(li.Value.ToString()) > -1 ? CheckState.Checked : CheckState.Unchecked;
+                li.CheckState = font.Style.ToString().IndexOf(li.Value.ToString()) > -1 ? CheckState.Checked : CheckState.Unchecked;
+            CurrentFont = font;
         }
 
         private void edtTxtFont_QueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
