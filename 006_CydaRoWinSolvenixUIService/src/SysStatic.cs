@@ -157,6 +157,15 @@ namespace CydaRo.Win.Solvenix.UIService
             }
             catch
             {
+                if (fileStream != null)
+                {
+                    try
+                    {
+                        fileStream.Close();
+                        File.Delete(path);
+                    }
+                    catch { }
+                }
                 return false; 
             }
             finally
