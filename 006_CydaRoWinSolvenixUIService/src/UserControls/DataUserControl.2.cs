@@ -110,6 +110,10 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                         // temp file name for the chart image that is passed to the Excel export.
                         image = (AppStatic.AppTempPath + Guid.NewGuid().ToString("N")) + ".png";
                         this.chartData.ExportToImage(image, ImageFormat.Png);
+                        if (xyDiagram != null && xyDiagram.DefaultPane != null)
+                        {
+                            xyDiagram.DefaultPane.BackImage.Image = null;
+                        }
                     }
 
                     string path = null;
