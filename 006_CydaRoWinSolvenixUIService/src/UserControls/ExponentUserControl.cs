@@ -425,9 +425,9 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                             sb.Append(columns[3] + "\r\n");
                         if (frm.ExpList.Contains("时间区间"))
                             sb.Append(columns[4]);
-                        if (frm.ExpList.Contains("国家"))
+                        if (frm.ExpList.Contains("国家") && columns.Length > 5)
                             sb.Append(columns[5]);
-                        if (frm.ExpList.Contains("价格属性"))
+                        if (frm.ExpList.Contains("价格属性") && columns.Length > 6)
                             sb.Append(columns[6]);
                         // The blank lines push the KEY trailer below the header text the user
                         // picked, and the trailer still ties each exported column to its key.
@@ -466,7 +466,8 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                                 // Rewound after the export for the same reason. The watermark is
                                 // already cleared by this point, but it is baked into the stream.
                                 mms.Seek(0, System.IO.SeekOrigin.Begin);
-                                (report as ExportMPReport).pic.Image = System.Drawing.Image.FromStream(mms);
+                                using (var srcImg = System.Drawing.Image.FromStream(mms))
+                                    (report as ExportMPReport).pic.Image = new System.Drawing.Bitmap(srcImg);
                                 (report as ExportMPReport).grid.DataSource = expList;
                             }
                         }
@@ -1621,6 +1622,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             {
                 decimal max = dataList.Max(x => x.Value);
                 decimal min = dataList.Min(x => x.Value);
+                diag.AxisY.ConstantLines.Clear();
                 CreateMaxMinLine(max, min);
             }
         }
