@@ -55,7 +55,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             {
                 LabelControl btn= item as LabelControl;
 
-                if (btn == null) continue;
+                if (btn == null || btn.Tag == null) continue;
                 string strCommand = btn.Tag.ToString();
 
                 if (strCommand == key)
