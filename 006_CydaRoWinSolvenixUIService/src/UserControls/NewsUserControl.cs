@@ -343,7 +343,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                 try
                 {
                     // Reports success only after the rows have been stored by UpdateNewsIncrement.
-                    RemoteHelper.NewsFinishGetNewsByCode(long.Parse(tmpTaskId), true, out tmpE);
+                    RemoteHelper.NewsFinishGetOldNewsByCode(long.Parse(tmpTaskId), true, out tmpE);
                 }
                 catch
                 { 
