@@ -155,7 +155,7 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50f));
             this.tableLayoutPanel1.Controls.Add(this.panelNewData, 2, 1);
-            this.tableLayoutPanel1.Controls.Add(this.panelSolvenix, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.panelSolvenix, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.panelNews, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.imageAnimationControl1, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.panelExponent, 2, 0);
