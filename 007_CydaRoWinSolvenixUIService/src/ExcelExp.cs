@@ -303,6 +303,7 @@ namespace CydaRo.Win.Solvenix.UIService
                 m_objSheet.Cells[1, i + 1 + this.StartPosition].ColumnWidth = 25;
                 if (!string.IsNullOrWhiteSpace(key))
                 {
+                    m_objSheet.Cells[1, i + 1 + this.StartPosition].ClearComments();
                     m_objSheet.Cells[1, i + 1 + this.StartPosition].AddComment(key);
                     m_objSheet.Cells[1, i + 1 + this.StartPosition].Comment.Visible = false;
                 }
