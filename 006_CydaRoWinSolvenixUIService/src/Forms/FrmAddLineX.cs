@@ -272,12 +272,13 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
 
         private void edtTxtFont_QueryPopUp(object sender, CancelEventArgs e)
         {
-            this.ilbFont.SelectedValue = this.CurrentFont.Name;
-            this.seSize.Value = Convert.ToDecimal(this.CurrentFont.Size);
+            System.Drawing.Font font = this.CurrentFont;
+            this.ilbFont.SelectedValue = font.Name;
+            this.seSize.Value = Convert.ToDecimal(font.Size);
             // Items are checked by finding their value in the style's text. A style of "Bold,
             // Italic" ticks the Bold and Italic items.
             foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in this.clbStyle.Items)
-                item.CheckState = this.CurrentFont.Style.ToString().IndexOf(item.Value.ToString()) > -1 ? CheckState.Checked : CheckState.Unchecked;
+                item.CheckState = font.Style.ToString().IndexOf(item.Value.ToString()) > -1 ? CheckState.Checked : CheckState.Unchecked;
         }
 
         private void edtTxtFont_QueryResultValue(object sender, DevExpress.XtraEditors.Controls.QueryResultValueEventArgs e)
