@@ -227,6 +227,7 @@ namespace CydaRo.Tests
             Assert.Equal(4200m, Convert.ToDecimal(strip.MaxLimit.AxisValue));
             Call(objects, "itemYRDel_ItemClick");
             Assert.Empty(diagram.AxisY.Strips.Cast<Strip>());
+            Assert.Empty(tree.Nodes[4].Nodes);
             // the first series moves to the secondary axis; deleting the axis moves it back
             var axis = (SecondaryAxisY)diagram.SecondaryAxesY[0];
             tree.FocusedNode = tree.Nodes[0].Nodes[0];
@@ -235,6 +236,7 @@ namespace CydaRo.Tests
             tree.FocusedNode = tree.Nodes[1].Nodes[0];
             Call(objects, "itemYDel_ItemClick");
             Assert.Empty(diagram.SecondaryAxesY.Cast<SecondaryAxisY>());
+            Assert.Empty(tree.Nodes[1].Nodes);
             Assert.Same(diagram.AxisY, ((SplineSeriesView)chart.Series[0].View).AxisY);
             objects.Close();
 
@@ -291,6 +293,7 @@ namespace CydaRo.Tests
                 AssertExported((r, c) => sheet.Cell(r, c).GetString(), 1);
                 Assert.Single(sheet.Pictures);
             }
+            Assert.Null(((XYDiagram)((ChartControl)Field(data, "chartData")).Diagram).DefaultPane.BackImage.Image);
         }
 
         [Fact]
@@ -305,6 +308,10 @@ namespace CydaRo.Tests
             try
             {
                 // the current sheet at the selected column (D), then a new sheet of the workbook
+                Export(Step<FrmExportDataImage>(Ok));
+                AssertExported((r, c) => Convert.ToString(((Microsoft.Office.Interop.Excel.Range)first.Cells[r, c]).Value), 4);
+                // again at the same column, whose title cells already hold their key comments
+                ((Microsoft.Office.Interop.Excel.Range)first.Cells[1, 4]).Select();
                 Export(Step<FrmExportDataImage>(Ok));
                 AssertExported((r, c) => Convert.ToString(((Microsoft.Office.Interop.Excel.Range)first.Cells[r, c]).Value), 4);
                 Export(Step<FrmExportDataImage>(f => { Find<CheckEdit>(f, "edtXlsNewSheet").Checked = true; Ok(f); }));
@@ -432,6 +439,11 @@ namespace CydaRo.Tests
             Call(index, "btnGetData_Click");
             var chart = (ChartControl)Field(index, "chartData");
             Assert.NotEmpty(chart.Series[0].Points.Cast<SeriesPoint>());
+            // the max/min lines are drawn anew on each fetch
+            ((CheckButtonControl)Field(index, "btnMax")).Checked = true;
+            Call(index, "btnGetData_Click");
+            Call(index, "btnGetData_Click");
+            Assert.Equal(2, ((XYDiagram)chart.Diagram).AxisY.ConstantLines.Count);
 
             // the data as a report (ExportReport), then with the chart (ExportMPReport)
             var file = TempFile(".xlsx");
@@ -445,6 +457,15 @@ namespace CydaRo.Tests
                 Assert.Contains(book.Worksheet(1).CellsUsed(), c => c.GetString().Contains("钢材综合价格指数"));
                 Assert.Single(book.Worksheet(1).Pictures);
             }
+            // a derived index (no KEY trailer) exported with every heading, 国家 and 价格属性 included
+            var viewExp = (DevExpress.XtraGrid.Views.Grid.GridView)Field(index, "viewExp");
+            viewExp.FocusedRowHandle = 0;
+            WithDialog<FrmConstantCompute>(f => { Find<RadioGroupEdit>(f, "edtMode").EditValue = "2"; Find<Control>(f, "edtConstant").Text = "1.5"; Ok(f); }, () => Call(index, "itemRmCSCompute_ItemClick"));
+            Call(index, "btnGetData_Click");
+            var derived = TempFile(".xlsx");
+            Answering(() => Call(index, "btnExport_Click"), Step<FrmExportDataImage>(f => { Call(f, "buttonControl1_Click"); Ok(f); }), FileStep(derived));
+            using (var book = new ClosedXML.Excel.XLWorkbook(derived))
+                Assert.Equal(2, book.Worksheet(1).CellsUsed().Count(c => c.GetString().Contains("钢材综合价格指数")));
         }
     }
 }
