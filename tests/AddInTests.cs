@@ -19,7 +19,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace CydaRo.Tests
 {
     /// <summary>
-    /// The Excel add-in (005) as Excel hosts it, here over the Office stand-in: a workbook, the add-in's
+    /// The Excel add-in as Excel hosts it, here over the Office stand-in: a workbook, the add-in's
     /// start, the ribbon's Load, then the user's clicks on its buttons.
     /// </summary>
     public class AddInTests : IDisposable
@@ -151,7 +151,7 @@ namespace CydaRo.Tests
             Assert.True(messages.Count == 0, string.Join("\n", messages));
             Find<Button>(data, "btnGetData").PerformClick();
             Pump(300);
-            // the Data screen's export into the active sheet at column A (007 ExcelHelper), with the
+            // the Data screen's export into the active sheet at column A (ExcelHelper), with the
             // export dialog's default titles (时间区间 last, blank after a first fetch)
             var sheet = (Excel.Worksheet)excel.ActiveSheet;
             ExcelHelper.Export(Field<DevExpress.XtraGrid.GridControl>(data, "gridExp").DataSource as List<ExpEntity>,

@@ -17,7 +17,7 @@ using Xunit;
 namespace CydaRo.Tests
 {
     /// <summary>
-    /// The App behind the licence check (003 Program.Main after SystemActive): FrmLogon signs in a
+    /// The App behind the licence check (the App's Program.Main after SystemActive): FrmLogon signs in a
     /// stand-in user and syncs into a new local database, then FrmMain opens on the welcome dashboard.
     /// </summary>
     public class AppStartTests : IDisposable

@@ -17,7 +17,7 @@ using Xunit;
 namespace CydaRo.Tests
 {
     /// <summary>
-    /// Jobs 9, 10 and 15: chart tools, exports and the index screen, on the Data screen of a user
+    /// Chart tools, exports and the index screen, on the Data screen of a user
     /// signed in through FrmLogon (behind the licence check) with indices fetched from the stand-in.
     /// </summary>
     public class ChartExportTests : IDisposable

@@ -14,7 +14,7 @@ using Xunit;
 namespace CydaRo.Tests
 {
     /// <summary>
-    /// The updater (001) against a small HTTP server of its own: config.xml with schema and the files it lists.
+    /// The updater (CydaRo.UpdateApp) against a small HTTP server of its own: config.xml with schema and the files it lists.
     /// AppCommon runs in its own application domain whose folder is a temporary copy and whose config file names the server.
     /// </summary>
     public class UpdateAppTests : IDisposable

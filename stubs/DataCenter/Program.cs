@@ -424,7 +424,7 @@ namespace DataCenter
 
         #region 指标
         /// <summary>
-        /// 指数目录包（格式见 004 DataStore.UpdateCatalog）：根 catalog，BA_ExpSort / BA_Exponent 行
+        /// 指数目录包（格式见 DataService 的 DataStore.UpdateCatalog）：根 catalog，BA_ExpSort / BA_Exponent 行
         /// </summary>
         static byte[] Catalog()
         {
