@@ -7,16 +7,16 @@ using CydaRo.Win.Solvenix.DataService.Model;
 namespace CydaRo.Win.Solvenix.DataService.Helper
 {
     /// <summary>
-    /// 变频计算（ExpEntity.ToChangeRate）：.5 中 ak 的各选择器就是这里的查询所用的 lambda
+    /// 变频计算（ExpEntity.ToChangeRate）：.5 中 ChangeRateContext 的各选择器就是这里的查询所用的 lambda
     /// </summary>
     public partial class ExpChangeRateHelper
     {
         /// <summary>
         /// 分组键 { EndDate, ExpName }
         /// </summary>
-        private sealed class ag<TEndDate, TExpName>
+        private sealed class EndDateNameKey<TEndDate, TExpName>
         {
-            public ag(TEndDate endDate, TExpName expName)
+            public EndDateNameKey(TEndDate endDate, TExpName expName)
             {
                 EndDate = endDate;
                 ExpName = expName;
@@ -27,7 +27,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
 
             public override bool Equals(object obj)
             {
-                var o = obj as ag<TEndDate, TExpName>;
+                var o = obj as EndDateNameKey<TEndDate, TExpName>;
                 return o != null && EqualityComparer<TEndDate>.Default.Equals(EndDate, o.EndDate)
                     && EqualityComparer<TExpName>.Default.Equals(ExpName, o.ExpName);
             }
@@ -41,9 +41,9 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
         /// <summary>
         /// join … into tt 的中间结果 { a, tt }
         /// </summary>
-        private sealed class ah<TA, TTT>
+        private sealed class AuxItemJoin<TA, TTT>
         {
-            public ah(TA a, TTT tt)
+            public AuxItemJoin(TA a, TTT tt)
             {
                 this.a = a;
                 this.tt = tt;
@@ -56,9 +56,9 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
         /// <summary>
         /// 分组键 { EndDate, ExpName, Value }
         /// </summary>
-        private sealed class ai<TEndDate, TExpName, TValue>
+        private sealed class EndDateNameValueKey<TEndDate, TExpName, TValue>
         {
-            public ai(TEndDate endDate, TExpName expName, TValue value)
+            public EndDateNameValueKey(TEndDate endDate, TExpName expName, TValue value)
             {
                 EndDate = endDate;
                 ExpName = expName;
@@ -71,7 +71,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
 
             public override bool Equals(object obj)
             {
-                var o = obj as ai<TEndDate, TExpName, TValue>;
+                var o = obj as EndDateNameValueKey<TEndDate, TExpName, TValue>;
                 return o != null && EqualityComparer<TEndDate>.Default.Equals(EndDate, o.EndDate)
                     && EqualityComparer<TExpName>.Default.Equals(ExpName, o.ExpName)
                     && EqualityComparer<TValue>.Default.Equals(Value, o.Value);
@@ -84,7 +84,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             }
         }
 
-        private sealed partial class ak
+        private sealed partial class ChangeRateContext
         {
             public List<ExpData> sourceList;
             public string name;
@@ -98,11 +98,11 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             public Dictionary<DateTime, int> counts;
             public EnumRate fromRate;
 
-            public ExpData MaximumA(IGrouping<ag<DateTime, string>, ExpData> i) => new ExpData { ExpDate = i.Key.EndDate, ExpName = name, Value = i.Max(x => x.Value) };
+            public ExpData MaximumA(IGrouping<EndDateNameKey<DateTime, string>, ExpData> i) => new ExpData { ExpDate = i.Key.EndDate, ExpName = name, Value = i.Max(x => x.Value) };
 
-            public ExpData NthValue(IGrouping<ag<DateTime, string>, ExpData> i) => i.Count() < shift || shift < 1 ? null : new ExpData { ExpDate = i.Key.EndDate, ExpName = name, Value = i.ElementAt(shift - 1).Value };
+            public ExpData NthValue(IGrouping<EndDateNameKey<DateTime, string>, ExpData> i) => i.Count() < shift || shift < 1 ? null : new ExpData { ExpDate = i.Key.EndDate, ExpName = name, Value = i.ElementAt(shift - 1).Value };
 
-            public ExpData SumDividedByCount(IGrouping<ag<DateTime, string>, ExpData> i) => new ExpData { ExpDate = i.Key.EndDate, ExpName = name, Value = i.Sum(x => x.Value) / counts[PeriodEnd(fromRate, i.Key.EndDate)] };
+            public ExpData SumDividedByCount(IGrouping<EndDateNameKey<DateTime, string>, ExpData> i) => new ExpData { ExpDate = i.Key.EndDate, ExpName = name, Value = i.Sum(x => x.Value) / counts[PeriodEnd(fromRate, i.Key.EndDate)] };
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             ex = null;
             try
             {
-                ak c = new ak() { sourceList = sourceList.OrderBy(x => x.ExpDate).ToList(), name = name, shift = option.DownRateShift, fromRate = exp.Rate };
+                ChangeRateContext c = new ChangeRateContext() { sourceList = sourceList.OrderBy(x => x.ExpDate).ToList(), name = name, shift = option.DownRateShift, fromRate = exp.Rate };
                 if (c.sourceList.Count == 0)
                     return true;
                 EnumRate to = option.Rate;
@@ -151,12 +151,12 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
         /// <summary>
         /// 降频：每个源数据归入包含其日期的目标周期，按周期末日分组后汇总
         /// </summary>
-        private static IEnumerable<ExpData> ToDown(ak c, List<ExpAuxItem> auxList, EnumDownRate mode)
+        private static IEnumerable<ExpData> ToDown(ChangeRateContext c, List<ExpAuxItem> auxList, EnumDownRate mode)
         {
             var g = from a in auxList
                     from b in c.GetSourceList01(a)
                     where b.ExpDate >= a.StartDate && b.ExpDate < a.EndDate.AddDays(1)
-                    group b by new ag<DateTime, string>(a.EndDate, b.ExpName);
+                    group b by new EndDateNameKey<DateTime, string>(a.EndDate, b.ExpName);
             switch (mode)
             {
                 case EnumDownRate.Avg:
@@ -180,14 +180,14 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
         /// 升频：每个目标周期取其所在源周期的值。复制：原值；拆分：按源周期所含目标周期数均分；
         /// 递增：由上一源周期的值按步均匀递增到本周期的值。
         /// </summary>
-        private static IEnumerable<ExpData> ToUp(ak c, List<ExpAuxItem> auxList, EnumRate to, EnumUpRate mode)
+        private static IEnumerable<ExpData> ToUp(ChangeRateContext c, List<ExpAuxItem> auxList, EnumRate to, EnumUpRate mode)
         {
             if (mode == EnumUpRate.Copy)
             {
                 return from a in auxList
                        from b in c.GetSourceList02(a)
                        where PeriodEnd(c.fromRate, b.ExpDate) == PeriodEnd(c.fromRate, a.EndDate)
-                       group b by new ai<DateTime, string, decimal>(a.EndDate, b.ExpName, b.Value) into i
+                       group b by new EndDateNameValueKey<DateTime, string, decimal>(a.EndDate, b.ExpName, b.Value) into i
                        select c.KeyValueA(i);
             }
             c.counts = auxList.GroupBy(a => PeriodEnd(c.fromRate, a.EndDate)).ToDictionary(x => x.Key, x => x.Count());
@@ -196,7 +196,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                 var g = from a in auxList
                         from b in c.GetSourceList03(a)
                         where PeriodEnd(c.fromRate, b.ExpDate) == PeriodEnd(c.fromRate, a.EndDate)
-                        group b by new ag<DateTime, string>(a.EndDate, b.ExpName);
+                        group b by new EndDateNameKey<DateTime, string>(a.EndDate, b.ExpName);
                 // 年、360天年的固定期数；其余按实际期数
                 if (c.fromRate == EnumRate.Year && to == EnumRate.TenDays)
                     return g.Select(c.SumDividedBy36A);
