@@ -133,11 +133,11 @@ namespace CydaRo.Win.Solvenix.UIService
             this.MainCommand = enumCommand;
         }
 
-        private string cr;
+        private string commandKey;
         public string CommandKey
         {
-            get => cr;
-            set => cr = value;
+            get => commandKey;
+            set => commandKey = value;
         }
         private EnumCommand fActiveCommand = EnumCommand.Welcome;
         public EnumCommand MainCommand

@@ -19,11 +19,11 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             };
         }
 
-        private ExpEntity cf;
+        private ExpEntity exp;
         public ExpEntity Exp
         {
-            get { return cf; }
-            set { cf = value; }
+            get { return exp; }
+            set { exp = value; }
         }
 
         protected override void RaiseFormLoadInit()

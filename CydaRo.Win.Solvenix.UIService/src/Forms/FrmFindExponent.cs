@@ -16,15 +16,15 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
     /// </summary>
     public partial class FrmFindExponent : FrmBase
     {
-        private DataUserControl cb;
+        private DataUserControl dataUC;
 
         /// <summary>
         /// 数据容器
         /// </summary>
         public DataUserControl DataUC
         {
-            get { return cb; }
-            set { cb = value; }
+            get { return dataUC; }
+            set { dataUC = value; }
         }
         /// <summary>
         /// 初始化
@@ -83,11 +83,11 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
         /// </summary>
         public System.Collections.Generic.ICollection<string> SelectList
         {
-            get { return cc; }
-            private set { cc = value; }
+            get { return selectList; }
+            private set { selectList = value; }
         }
 
-        private ICollection<string> cc; 
+        private ICollection<string> selectList; 
 
         #region UI操作逻辑
 

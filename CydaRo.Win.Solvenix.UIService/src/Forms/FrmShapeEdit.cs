@@ -12,7 +12,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
     /// </summary>
     public partial class FrmShapeEdit : FrmOKCancelBase
     {
-        private TextAnnotation ai;
+        private TextAnnotation anno;
         /// <summary>
         /// 构造器
         /// </summary>
@@ -23,7 +23,7 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
         /// <summary>
         /// 图形对象
         /// </summary>
-        public TextAnnotation Anno { get => ai; set => ai = value; }
+        public TextAnnotation Anno { get => anno; set => anno = value; }
         /// <summary>
         /// The preview label's font is the working font. Every change in the popup replaces it, and
         /// saving reads it back.

@@ -60,12 +60,12 @@ namespace CydaRo.Win.Solvenix.UIService.Forms
             }
         }
 
-        private string ce;
+        private string tmpCode;
 
         public string TmpCode
         {
-            get => ce;
-            set => ce = value;
+            get => tmpCode;
+            set => tmpCode = value;
         }
 
         /// <summary>
