@@ -7,7 +7,7 @@ using CydaRo.Win.Solvenix.DataService.Model;
 namespace CydaRo.Win.Solvenix.DataService.Helper
 {
     /// <summary>
-    /// 变频计算（ExpEntity.ToChangeRate）：.5 中 ChangeRateContext 的各选择器就是这里的查询所用的 lambda
+    /// 变频计算（ExpEntity.ToChangeRate）：ExpChangeRateHelper.Selectors.cs 中 ChangeRateContext 的各选择器就是这里的查询所用的 lambda
     /// </summary>
     public partial class ExpChangeRateHelper
     {
