@@ -117,7 +117,7 @@ namespace CydaRo.Tests
             // FrmChangeCompute: "1" = 数据变化 (difference), 环比 = Year with QoQPeriod months back;
             // a month-end compares with the month-end before it (Feb 29 with Jan 31, Jan 31 with Dec 31)
             ExpEntity qoq = month.Copy();
-            qoq.ChangeOption = new ExpChangeOption() { ChangeMode = (ExpChangeOption.EnumChangeMode)1, ChangeType = ExpChangeOption.EnumChangeType.Year, QoQPeriod = 1 };
+            qoq.ChangeOption = new ExpChangeOption() { ChangeMode = ExpChangeOption.EnumChangeMode.D, ChangeType = ExpChangeOption.EnumChangeType.Year, QoQPeriod = 1 };
             Assert.Equal("2019-02-28=-50 2020-01-31=5 2020-02-29=-70", Text(qoq));
         }
 

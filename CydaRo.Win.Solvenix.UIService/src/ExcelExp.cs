@@ -109,7 +109,7 @@ namespace CydaRo.Win.Solvenix.UIService
                 m_objBook = (Workbook)m_objBooks.Add(m_objOpt);
                 m_objSheets = (Sheets)m_objBook.Worksheets;
 
-                m_objSheet = (Worksheet)m_objSheets.get_Item((object)(1));
+                m_objSheet = (Worksheet)m_objSheets.get_Item(1);
             }
         }
         #endregion

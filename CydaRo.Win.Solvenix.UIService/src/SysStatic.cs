@@ -148,11 +148,11 @@ namespace CydaRo.Win.Solvenix.UIService
                 // 创建本地文件写入流
                 fileStream = new FileStream(path, FileMode.Create);
                 byte[] bArr = new byte[1024];
-                int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                int size = responseStream.Read(bArr, 0, bArr.Length);
                 while (size > 0)
                 {
                     fileStream.Write(bArr, 0, size);
-                    size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                    size = responseStream.Read(bArr, 0, bArr.Length);
                 }
             }
             catch
