@@ -229,7 +229,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
         }
 
         /// <summary>
-        /// start 到 end 的各目标周期（ExpAuxItem.Create），整理为互不重叠、按期末日排序的区间
+        /// start 到 end 的各目标周期（ExpAuxItem.Create），互不重叠、按期末日排序
         /// </summary>
         private static List<ExpAuxItem> Periods(EnumRate rate, DateTime start, DateTime end)
         {
@@ -249,17 +249,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             {
                 items = ExpAuxItem.Create(rate, start, end);
             }
-            List<ExpAuxItem> list = new List<ExpAuxItem>();
-            foreach (var a in items.OrderBy(x => x.EndDate))
-            {
-                ExpAuxItem prev = list.Count == 0 ? null : list[list.Count - 1];
-                if (prev != null && a.EndDate <= prev.EndDate)
-                    continue;
-                if (prev != null && a.StartDate <= prev.EndDate)
-                    a.StartDate = prev.EndDate.AddDays(1);
-                list.Add(a);
-            }
-            return list;
+            return items;
         }
 
         /// <summary>

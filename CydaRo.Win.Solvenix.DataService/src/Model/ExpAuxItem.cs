@@ -347,16 +347,6 @@ namespace CydaRo.Win.Solvenix.DataService.Model {
                         } else
                             list.Add(ai);
                     }
-                    // When the loop stopped short of endDate, a trailing piece runs from endDate
-                    // forward to the Sunday after it; a Wednesday end adds 4 days.
-                    if (endDate > startDate && endDate.DayOfWeek != DayOfWeek.Sunday) {
-                        int sdays = (7 - (int)endDate.DayOfWeek);
-                        ai = new ExpAuxItem();
-                        ai.StartDate = endDate;
-                        endDate = endDate.AddDays(sdays);
-                        ai.EndDate = endDate;
-                        list.Add(ai);
-                    }
                     break;
                 case EnumRate.工作周:
                     if (startDate.DayOfWeek != DayOfWeek.Monday)
