@@ -21,12 +21,14 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
 
             EnumRate rate = entity.Rate;
             ExpCalcOfOption.EnumCalcOfMode calcOfMode = option.CalcOfMode;
+            // One output row per day between the earliest and latest source dates, skipping years
+            // without source values.
+            var days = ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).ToList();
             if (rate == EnumRate.Year)
             {
-                // One output row per day between the earliest and latest source dates, skipping
-                // years without source values; each day takes the plain average of all source
-                // values in its year, so every day of a year carries the same value.
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                // Each day takes the plain average of all source values in its year, so every day
+                // of a year carries the same value.
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -38,7 +40,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                 // Mean half-year value times 2 gives a yearly figure, which is then divided by the
                 // day-of-year of the output date, not the year length. Example: values 10 and 14
                 // give 24 * 2 / 2 = 24, and on 31 January (day 31) that is 24 / 31.
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -49,7 +51,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             {
                 // Unlike the other rates, the mean here is spread over a fixed 360 days rather
                 // than the day-of-year of the output date.
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -60,7 +62,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             {
                 // Mean monthly value times 12 gives a yearly figure, divided by the day-of-year of
                 // the output date.
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -71,7 +73,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             {
                 // Mean quarterly value times 4 gives a yearly figure, divided by the day-of-year
                 // of the output date.
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -82,7 +84,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             {
                 // Thirty-six ten-day periods make a year, so the mean is multiplied by 36 before
                 // dividing by the day-of-year.
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -91,7 +93,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             }
             else if (rate == EnumRate.Week)
             {
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -100,7 +102,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             }
             else if (rate == EnumRate.Minute)
             {
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
@@ -109,7 +111,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
             }
             else if (rate == EnumRate.Day)
             {
-                data.AddRange(ExpAuxItem.Create(EnumRate.Day, source.Min(x => x.ExpDate), source.Max(x => x.ExpDate)).Where(a => source.Any(x => x.Year == a.Year)).Select(a => new ExpData
+                data.AddRange(days.Select(a => new ExpData
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
