@@ -6,6 +6,7 @@ using System.Linq;
 using CydaRo.BR.DataAccess;
 using CydaRo.Utils;
 using CydaRo.Win.Solvenix.DataService;
+using CydaRo.Win.Solvenix.DataService.Helper;
 using CydaRo.Win.Solvenix.DataService.Model;
 using Xunit;
 
@@ -114,11 +115,35 @@ namespace CydaRo.Tests
             yoy.ChangeOption = new ExpChangeOption() { ChangeMode = ExpChangeOption.EnumChangeMode.U, ChangeType = ExpChangeOption.EnumChangeType.Month };
             Assert.Equal("2020-01-31=10 2020-02-29=-20", Text(yoy));
 
+            // 360-day year: rescales its own copies, so the case below still reads the stored values
+            ExpEntity cut = month.Copy();
+            cut.ChangeOption = new ExpChangeOption() { ChangeMode = ExpChangeOption.EnumChangeMode.D, ChangeType = ExpChangeOption.EnumChangeType.Year, QoQPeriod = 1, IsYear = true, YearType = ExpChangeOption.EnumYearType.InterYear };
+            Assert.Equal("2019-02-28=-50.69 2020-02-29=-70.97", Text(cut));
+
             // FrmChangeCompute: "1" = 数据变化 (difference), 环比 = Year with QoQPeriod months back;
             // a month-end compares with the month-end before it (Feb 29 with Jan 31, Jan 31 with Dec 31)
             ExpEntity qoq = month.Copy();
             qoq.ChangeOption = new ExpChangeOption() { ChangeMode = ExpChangeOption.EnumChangeMode.D, ChangeType = ExpChangeOption.EnumChangeType.Year, QoQPeriod = 1 };
             Assert.Equal("2019-02-28=-50 2020-01-31=5 2020-02-29=-70", Text(qoq));
+        }
+
+        [Fact]
+        public void Daily_series_spread_over_the_year_keeps_its_daily_mean()
+        {
+            ExpEntity day = Series("C007", "日", "2020-01-01", 10, "2020-01-03", 20);
+            day.RefreshData(true);
+            List<ExpData> list;
+            Exception ex;
+            Assert.True(ExpCaleOfHelper.ToCalcOf(day, day.DataList, "日均", new ExpCalcOfOption() { CalcOfMode = ExpCalcOfOption.EnumCalcOfMode.Year }, out list, out ex));
+            Assert.Equal("2020-01-01=15 2020-01-02=15", string.Join(" ", list.Select(x => x.ExpDate.ToString("yyyy-MM-dd") + "=" + x.Value.ToString("0.##"))));
+        }
+
+        [Fact]
+        public void Months_before_a_quarter_end_take_their_own_end_date_record()
+        {
+            var data = new[] { "2024-01-31", "2024-02-29", "2024-03-31" }.Select((d, i) => new ExpData() { ExpDate = DateTime.Parse(d), ExpName = "指数", Value = i + 1 }).ToList();
+            var titles = new ExpChangeRateHelper().GetExpChangeRate(new DateTime(2024, 1, 1), new DateTime(2024, 3, 31), data).Where(r => r.Name.Contains("("));
+            Assert.Equal(new[] { "03-31 指数 (3.0)", "03-31 指数 (3.0)", "01-31 指数 (1.0)", "02-29 指数 (2.0)" }, titles.Select(r => r.Date.ToString("MM-dd") + " " + r.Name));
         }
 
         [Fact]

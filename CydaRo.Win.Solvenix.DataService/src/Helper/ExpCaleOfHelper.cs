@@ -115,7 +115,7 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                 {
                     ExpDate = a.EndDate,
                     ExpName = name,
-                    Value = source.Where(x => x.Year == a.Year).Sum(y => y.Value) / source.Where(x => x.Year == a.Year).Count() / a.EndDate.DayOfYear / 5
+                    Value = source.Where(x => x.Year == a.Year).Sum(y => y.Value) / source.Where(x => x.Year == a.Year).Count() / a.EndDate.DayOfYear
                 }));
             }
 

@@ -29,8 +29,8 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                 bool cut = option.IsYear && option.YearType == ExpChangeOption.EnumYearType.InterYear;
                 if (cut)// 365/360
                 {
-                    // This rescales the caller's ExpData objects in place, so the source items
-                    // keep the new values after the call.
+                    // Rescales copies, so the caller's ExpData objects keep their values.
+                    sourceList = sourceList.Select(x => new ExpData { ExpDate = x.ExpDate, ExpName = x.ExpName, Value = x.Value }).ToList();
                     foreach (var item in sourceList)
                     {
                         if (item.Value != 0)

@@ -99,12 +99,11 @@ namespace CydaRo.Win.Solvenix.DataService.Helper
                                   orderby x.EndDate ascending
                                   select new { x.EndDate, b.ExpName, b.Value };
 
-            // The multi-month title section matches on year alone, so every record of that year
-            // pairs with each listed month.
+            // Like its plain-name section, each listed month pairs with the record on its end date.
             var queryMonthMultiTitle = from x in SelectedMonthMultiOrderALF.AsEnumerable().Distinct()
                                           from b in expDatas.DefaultIfEmpty()
                                           .OrderByDescending(g => g.ExpDate)
-                                  where x.Year == b.Year 
+                                  where x.Year == b.Year && x.EndDate == b.ExpDate
                                   orderby x.EndDate ascending
                                   select new { x.EndDate, b.ExpName, b.Value };
 
