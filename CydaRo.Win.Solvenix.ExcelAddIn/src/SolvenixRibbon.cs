@@ -176,7 +176,7 @@ namespace CydaRo.Win.Solvenix.ExcelAddIn
         {
             // The date marker is searched for from row 2 down to row 21 in the title column. The
             // start date is read from the cell just below the marker, and fetched values are
-            // written starting below that cell.
+            // written from that cell down (the query takes dates on or after the start date).
             var i = 2;
             string date;
 
@@ -262,8 +262,7 @@ namespace CydaRo.Win.Solvenix.ExcelAddIn
                         // Each distinct ExpDate gets its own sheet row in the order the dates
                         // first appear in the results. Values that share a date land on one row,
                         // each in its code's column. The row counter moves forward before the
-                        // first write, so output starts at rowIndex + 1, one row below the start
-                        // date.
+                        // first write, so output starts at rowIndex + 1, the start date's own row.
                         if (!curRows.ContainsKey(cdate))
                         {
                             curRows.Add(cdate, row);

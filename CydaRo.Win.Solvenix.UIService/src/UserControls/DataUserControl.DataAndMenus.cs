@@ -107,10 +107,9 @@ namespace CydaRo.Win.Solvenix.UIService.UserControls
                 dataTmp = (from x in item.DataList where x.ExpDate >= dtLimit orderby x.ExpDate descending select x).Take(queryCount).ToList();
                 item.TmpData = dataTmp;
                 gridDataList.AddRange(dataTmp);
-                // int.MaxValue stands for no cap and is left as is. Any other stored count is
-                // replaced by the number actually returned, so it can only stay the same or
-                // shrink. For example, a count of 12 with 8 points in range stores 8, and later
-                // queries take at most 8.
+                // int.MaxValue stands for no cap and is not counted. Otherwise the points shown are
+                // added to the period's used count (DataInfoStore.SetQueryCount), so later queries
+                // take at most what remains until the period restarts after limitday days.
                 if (queryCount != int.MaxValue) DataInfoStore.SetQueryCount(item.ExpCode, dataTmp.Count);
             }
             gridData.DataSource = gridDataList;
